@@ -1,0 +1,104 @@
+using UnityEngine;
+
+/// <summary>
+/// Play button for the tram minigames. Clicking it, or waiting out a 16-second countdown, sets
+/// "game_on" to 1.
+/// </summary>
+public class Appuye_bouton_jouer : MonoBehaviour
+{
+    GUIText chrono;
+    GameObject timer;
+    GameObject token;
+    /// <summary>
+    /// Seconds before the game starts by itself; the label shows the value truncated, so 15.7 reads
+    /// as "15".
+    /// </summary>
+    float time = 16;
+    [System.NonSerialized]
+    public static int game_on;
+    GameObject music;
+
+    void Start()
+    {
+        //définir chrono comme le chrono du jeu
+        chrono = GameObject.Find("Chrono").GetComponent(typeof(GUIText)) as GUIText;
+        music = GameObject.Find("Song");
+        //désactive la musique
+        music.SetActive(false);
+        //définir le state initial du maze à 0
+        PlayerPrefs.SetInt("game_on", 0);
+        //vérification du niveau
+        if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Tramway_MazeGame")
+        {
+            // The timer and token display exist only in the maze scene, so these fields stay null
+            // in other scenes.
+            timer = GameObject.Find("Timer");
+            //désactiver chrono
+            timer.SetActive(false);
+            
+            token = GameObject.Find("Token_Nb");
+            //désactiver le token
+            token.SetActive(false);
+        }
+    }
+
+    /// <summary>
+    /// Once clicked, the countdown keeps running. When it ends, Update sets game_on again and shows
+    /// the same elements again.
+    /// </summary>
+    void OnMouseDown()
+    {
+        //retire le texte explicatif
+        GameObject.Find("Texte explicatif").SetActive(false);
+        //active la musique
+        music.SetActive(true);
+        //définir le state du impaireablepath à 1
+        PlayerPrefs.SetInt("game_on", 1);
+        
+        //vérification du niveau
+        if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Tramway_MazeGame")
+        {
+            //activer chrono
+            timer.SetActive(true);
+            //activer le token
+            token.SetActive(true);
+        }
+
+
+
+    }
+
+
+    // Update is called once per frame
+    void Update()
+    {
+        //décompte du temps avant que le jeu se lance
+        time -= Time.deltaTime;
+        //met à jour le chrono du jeu
+        chrono.text = ("" + ((int)time));
+
+        //vérifie si le chrono passe sous 0
+        if (time < 0)
+        {
+            // After the countdown passes zero, time is pinned at -1, so this block runs again on
+            // every later frame.
+            time = -1;
+            //définir le state du impaireablepath à 1
+            PlayerPrefs.SetInt("game_on", 1);
+            //efface du text explicatif
+            GameObject.Find("Texte explicatif").SetActive(false);
+            //active la musique
+            music.SetActive(true);
+            //vérification du niveau
+            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Tramway_MazeGame")
+            {
+                //activer chrono
+                timer.SetActive(true);
+            }
+
+
+        }
+
+    }
+
+}

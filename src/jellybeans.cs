@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class jellybeans : MonoBehaviour
+{
+	private score setf;
+	public jellybeans()
+	{
+	}
+	public virtual void  Hi()
+	{
+		setf = (score) GameObject.Find("Toon_prototype_1").GetComponent(typeof(score));
+		// The saved value is read from the static field on score; the component fetched above is
+		// not used for it.
+		PlayerPrefs.SetInt("Jellybeans", score.Jellybeans);
+	}
+}
