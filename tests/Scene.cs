@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The scripts share the engine's static state: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on an empty scene with no saved preferences and a fixed seed.</summary>
+public abstract class Scene
+{
+    protected Scene()
+    {
+        Engine.Reset();
+        PlayerPrefs.DeleteAll();
+        UnityEngine.Random.InitState(1);
+    }
+
+    protected static void Load(string scene)
+    {
+        SceneManager.LoadScene(scene);
+    }
+
+    protected static string Active
+    {
+        get { return SceneManager.GetActiveScene().name; }
+    }
+
+    protected static void Frames(int count, float deltaTime = 0.02f)
+    {
+        for (int i = 0; i < count; i++) Engine.Frame(deltaTime);
+    }
+
+    protected static GameObject Make(string name, GameObject parent = null)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    protected static T Text<T>(string name) where T : Component
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+}
