@@ -14,6 +14,28 @@ public class MenuTests : Scene
     }
 
     [Fact]
+    public void Job1_Register_ResetsStatsThenSavesNicknameAndReturnsToMenu()
+    {
+        Load("First Login");
+        PlayerPrefs.SetInt("Jellybeans", 99);
+        PlayerPrefs.SetInt("Already register", 1);
+        GameObject login = Make("First Login");
+        login.AddComponent<First_login_pseudo>();
+        Frames(1);
+        Assert.Equal(0, PlayerPrefs.GetInt("Already register"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Jellybeans"));
+        Assert.Equal(15, PlayerPrefs.GetInt("Current Laff2"));
+        Assert.Equal(15, PlayerPrefs.GetInt("Maximum Laff2"));
+        Assert.Equal(-1, PlayerPrefs.GetInt("Serial Defi1"));
+
+        login.SendMessage("GetInput", "Zoe");
+        Frames(1);
+        Assert.Equal("Zoe", PlayerPrefs.GetString("Toon Pseudo"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Already register"));
+        Assert.Equal("TTC_LoginScreen", Active);
+    }
+
+    [Fact]
     public void Job2_LoginMenu_SendsNewPlayerToFirstLogin_HoversAndPlays()
     {
         LoginScreen();
