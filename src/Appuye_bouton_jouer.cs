@@ -17,12 +17,14 @@ public class Appuye_bouton_jouer : MonoBehaviour
     [System.NonSerialized]
     public static int game_on;
     GameObject music;
+    GameObject texte;
 
     void Start()
     {
         //définir chrono comme le chrono du jeu
         chrono = GameObject.Find("Chrono").GetComponent(typeof(GUIText)) as GUIText;
         music = GameObject.Find("Song");
+        texte = GameObject.Find("Texte explicatif");
         //désactive la musique
         music.SetActive(false);
         //définir le state initial du maze à 0
@@ -49,7 +51,7 @@ public class Appuye_bouton_jouer : MonoBehaviour
     void OnMouseDown()
     {
         //retire le texte explicatif
-        GameObject.Find("Texte explicatif").SetActive(false);
+        texte.SetActive(false);
         //active la musique
         music.SetActive(true);
         //définir le state du impaireablepath à 1
@@ -81,12 +83,12 @@ public class Appuye_bouton_jouer : MonoBehaviour
         if (time < 0)
         {
             // After the countdown passes zero, time is pinned at -1, so this block runs again on
-            // every later frame.
+            // every later frame; the text is kept from Start, so hiding it again is harmless.
             time = -1;
             //définir le state du impaireablepath à 1
             PlayerPrefs.SetInt("game_on", 1);
             //efface du text explicatif
-            GameObject.Find("Texte explicatif").SetActive(false);
+            texte.SetActive(false);
             //active la musique
             music.SetActive(true);
             //vérification du niveau
