@@ -38,6 +38,27 @@ public abstract class Scene
         return go;
     }
 
+    /// <summary>The toon as the area scenes hold it, with its name label.</summary>
+    protected static GameObject Toon()
+    {
+        PlayerPrefs.SetInt("Current Laff2", 15);
+        PlayerPrefs.SetInt("Maximum Laff2", 15);
+        Make("Toon Description").AddComponent<TextMesh>();
+        GameObject toon = Make("Toon_Prototype_1");
+        toon.AddComponent<Rigidbody>();
+        toon.AddComponent<Animation>();
+        toon.AddComponent<Mouvement_Toon>();
+        return toon;
+    }
+
+    /// <summary>How many active objects bear the name (they are renamed on the way).</summary>
+    protected static int Count(string name)
+    {
+        int count = 0;
+        for (GameObject g = GameObject.Find(name); g != null; g = GameObject.Find(name), count++) g.name = "counted";
+        return count;
+    }
+
     protected static T Text<T>(string name) where T : Component
     {
         return GameObject.Find(name).GetComponent<T>();

@@ -30,13 +30,6 @@ public class TramTests : Scene
         Assert.Null(GameObject.Find("Texte explicatif"));
     }
 
-    private static int Count(string name)
-    {
-        int count = 0;
-        for (GameObject g = GameObject.Find(name); g != null; g = GameObject.Find(name), count++) g.name = "counted";
-        return count;
-    }
-
     [Fact]
     public void Job13_RingGame_ClickStartsThenTenRingsPayThirty()
     {
