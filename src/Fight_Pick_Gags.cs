@@ -115,6 +115,42 @@ public class Fight_Pick_Gags : MonoBehaviour {
 	public Material mat_cog_red;
 	
 	/// <summary>
+	/// The gag stocks and the running totals start from the saved values that the turns write
+	/// back.
+	/// </summary>
+	void Start () {
+		nb_cupcakes = PlayerPrefs.GetInt("Nb_Throw_Lvl1");
+		nb_fruit_pie = PlayerPrefs.GetInt("Nb_Throw_Lvl2");
+		nb_flowers = PlayerPrefs.GetInt("Nb_Squirt_Lvl1");
+		nb_squirting_duck = PlayerPrefs.GetInt("Nb_Squirt_Lvl2");
+		nb_cog_battus = PlayerPrefs.GetInt("Nombre de Cogs battus");
+		defi = PlayerPrefs.GetInt("Progression Défi1");
+		defi_PNJ = PlayerPrefs.GetInt("PNJ Défi1 Progression");
+	}
+
+	/// <summary>
+	/// Slot 1's attacks and health, read from the enemy tagged "Active Cog".
+	/// </summary>
+	void read_cog1 () {
+		cog1_attack_1 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack1;
+		cog1_attack_2 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack2;
+		cog1_attack_3 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack3;
+		cog1_hp = GameObject.FindWithTag("Active Cog").GetComponent<CogHP>().cog_hp;
+		cog1_hp_base = GameObject.FindWithTag("Active Cog").GetComponent<CogHP>().cog_hp_base;
+	}
+
+	/// <summary>
+	/// The last enemy has fallen: the fight ends and its experience is saved once.
+	/// </summary>
+	void end_fight () {
+		PlayerPrefs.SetInt("Combat", 0);
+		PlayerPrefs.SetInt("ThrowXP", PlayerPrefs.GetInt("ThrowXP") + exp_throw);
+		PlayerPrefs.SetInt("SquirtXP", PlayerPrefs.GetInt("SquirtXP") + exp_squirt);
+		exp_throw = 0;
+		exp_squirt = 0;
+	}
+
+	/// <summary>
 	/// Full player turn when a single object is clicked with no arrow selection. The order is:
 	/// spend the gag, roll and apply damage, hide the target arrows, remove defeated enemies and
 	/// shift the tags down, refresh the cached stats, recolour, then let each remaining enemy
@@ -122,6 +158,24 @@ public class Fight_Pick_Gags : MonoBehaviour {
 	/// </summary>
 	public IEnumerator OnMouseDown () {
 			
+			// An arrow plays its turn through OnMouseOver; a gag button names the gag and its damage.
+			if (this.name.StartsWith("Arrow"))
+			yield break;
+			curr_gag = this.name;
+			switch(curr_gag){
+			case "Cupcake": dmg_throw = 6; break;
+			case "Fruit_Pie_Slice": dmg_throw = 12; break;
+			case "Squirting Flower": dmg_squirt = 4; break;
+			case "Squirting Duck": dmg_squirt = 8; break;
+			}
+			// Two or more enemies: the target is chosen with an arrow. One: the turn is played on it.
+			if (PlayerPrefs.GetInt("Cog_InFight") >= 2){
+			at_least_two_cogs();
+			yield break;
+			}
+			PlayerPrefs.SetInt("Toon attack cog nb", 1);
+			read_cog1();
+
 			// This roll is overwritten by the per-gag roll below before it is read.
 			toon_tir = Random.Range(0, 10);
 
@@ -257,6 +311,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 						Destroy((GameObject.FindWithTag("Active Cog")));
 						// Tags shift down so the live enemies always fill slots 1..Cog_InFight
 						// without gaps. The code below finds enemies only by these tags.
+						if (PlayerPrefs.GetInt("Cog_InFight") >= 2)
 						GameObject.FindWithTag("Active Cog2").tag = "Active Cog";
 					// Cog_InFight is read before it is decremented, so these tests still see the
 					// count from before this removal. For example, with 4 enemies both shifts run,
@@ -277,7 +332,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			}
 			// When slot 1 has just fallen, cog2_hp still holds the old slot-2 enemy's health from
 			// the cache, while the tag "Active Cog2" now points at the former slot-3 enemy.
-			if (cog2_hp <= 0){
+			if (cog2_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 2){
 						cog2_hp = 0;					
 						defitoon("cog2");
 						Destroy((GameObject.FindWithTag("Active Cog2")));
@@ -327,9 +382,14 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			
 			
 				// Reload every cached stat from the enemies now holding each tag, because removals
-				// moved enemies between slots. There is no branch for one enemy, so with one left,
-				// slot 1 keeps its cached values.
-				if (PlayerPrefs.GetInt("Cog_InFight") == 2){
+				// moved enemies between slots. With no enemy left, the fight ends here.
+				if (PlayerPrefs.GetInt("Cog_InFight") == 0){
+				end_fight();
+				yield break;
+				}
+				if (PlayerPrefs.GetInt("Cog_InFight") == 1)
+				read_cog1();
+				else if (PlayerPrefs.GetInt("Cog_InFight") == 2){
 				cog1_attack_1 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack1;
 				cog1_attack_2 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack2;
 				cog1_attack_3 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack3;	
@@ -666,8 +726,8 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 				// added.
 				PlayerPrefs.SetInt("PNJ Défi1 Progression", defi_PNJ);
 			}
-			// Written from the static counter even when unchanged. It therefore overwrites the
-			// stored value with whatever this battle has counted.
+			// Written from the static counter even when unchanged; Start loads it from the stored
+			// value, so the count goes on from there.
 			PlayerPrefs.SetInt("Progression Défi1", defi);
 			}
 		else if (cog_nb == "cog2"){
@@ -1112,6 +1172,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 						cog1_hp = 0;					
 						defitoon("cog1");
 						Destroy((GameObject.FindWithTag("Active Cog")));
+						if (PlayerPrefs.GetInt("Cog_InFight") >= 2)
 						GameObject.FindWithTag("Active Cog2").tag = "Active Cog";
 					if (PlayerPrefs.GetInt("Cog_InFight") >= 3){
 						GameObject.FindWithTag("Active Cog3").tag = "Active Cog2";
@@ -1126,7 +1187,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 					nb_cog_battus++;
 					PlayerPrefs.SetInt("Nombre de Cogs battus", nb_cog_battus);
 			}
-			if (cog2_hp <= 0){
+			if (cog2_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 2){
 						cog2_hp = 0;					
 						defitoon("cog2");
 						Destroy((GameObject.FindWithTag("Active Cog2")));
@@ -1172,7 +1233,13 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 
 			
 			
-				if (PlayerPrefs.GetInt("Cog_InFight") == 2){
+				if (PlayerPrefs.GetInt("Cog_InFight") == 0){
+				end_fight();
+				yield break;
+				}
+				if (PlayerPrefs.GetInt("Cog_InFight") == 1)
+				read_cog1();
+				else if (PlayerPrefs.GetInt("Cog_InFight") == 2){
 				cog1_attack_1 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack1;
 				cog1_attack_2 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack2;
 				cog1_attack_3 = GameObject.FindWithTag("Active Cog").transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack3;	

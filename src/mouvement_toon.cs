@@ -175,9 +175,10 @@ public class Mouvement_Toon : MonoBehaviour
  (j)++;
  PlayerPrefs.SetInt("Cog_InFight", j);
  chance_ofcoginc = Random.Range(0, 2 * j);
- // The first cog gets tag "Active Cog1", yet the layouts look up "Active Cog" with no number. So
- // the lead cog must already carry that exact tag, or FindWithTag returns null.
- col.gameObject.tag = "Active Cog" + PlayerPrefs.GetInt("Cog_InFight");
+ // The first cog is "Active Cog", with no number, as the layouts look it up; it starts the fight.
+ col.gameObject.tag = j == 1 ? "Active Cog" : "Active Cog" + j;
+ if (j == 1)
+ PlayerPrefs.SetInt("Combat", 1);
  // Cogs stand 150 units ahead along x and spread symmetrically in z, turned slightly toward the
  // centre. Only the newest cog is switched from walking to idle here, because earlier ones were
  // switched on their own turn or in Update.

@@ -3,22 +3,6 @@ using Xunit;
 
 public class StreetTests : Scene
 {
-    /// <summary>A cog as the street's prefab holds it.</summary>
-    protected static GameObject Cog(string name = "Flunky")
-    {
-        GameObject cog = Make(name);
-        cog.tag = "Cog";
-        cog.AddComponent<Collider>();
-        cog.AddComponent<Animation>();
-        cog.AddComponent<Cog_Path_Follow>();
-        cog.AddComponent<CogHP>();
-        GameObject label = Make("Cog Description", cog);
-        label.AddComponent<TextMesh>();
-        label.AddComponent<text_3d_Cog_TTC>();
-        Make("Laff_Sphere", cog).AddComponent<Renderer>();
-        return cog;
-    }
-
     [Fact]
     public void Job7_CogsSpawnWalkTheRouteAndShowTheirStats()
     {
