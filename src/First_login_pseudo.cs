@@ -51,6 +51,8 @@ public class First_login_pseudo : UnityEngine.MonoBehaviour
         UnityEngine.PlayerPrefs.SetInt("Type Récompense1", 0);
         UnityEngine.PlayerPrefs.SetInt("Récompense1", 0);
         UnityEngine.PlayerPrefs.SetInt("Serial Defi1", -1);
+        // -1 as once the trophy is returned, so Terry Toir's errand starts from its first line.
+        UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Progression", -1);
         // Save writes the reset to disk at once rather than waiting for a normal quit.
         UnityEngine.PlayerPrefs.Save();
     }

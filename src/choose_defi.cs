@@ -53,7 +53,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
                 // Checked after the type is written, so it reflects the offer just picked.
-                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir");
+                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
             else if (i == "Choisir2")
@@ -67,7 +67,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi2_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
-                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir");
+                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
             else if (i == "Choisir3")
@@ -81,7 +81,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi3_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
-                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir");
+                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
             else if (i == "Choisir4")
@@ -95,7 +95,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi4_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
-                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir");
+                if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
         }

@@ -127,6 +127,42 @@ public class Mouvement_Toon : MonoBehaviour
  }
  }
  
+ /// <summary>
+ /// Touching the HQ officer turns in a done challenge, or else shows the challenge screen and stops
+ /// the toon. OnCollisionEnter, so the screen does not reopen while the toon still touches him.
+ /// </summary>
+ void OnCollisionEnter (Collision col)
+ {
+ if (col.gameObject.tag == "PNJ_HQ")
+ {
+ if (PlayerPrefs.GetInt("Objectif Défi1") != 0 && PlayerPrefs.GetInt("Progression Défi1") == PlayerPrefs.GetInt("Objectif Défi1"))
+ {
+ // A type-2 reward raises the max laff and fills it; a type-1 reward (a picture) has nothing
+ // to give in the game. The slot is then freed as First_login_pseudo sets it.
+ if (PlayerPrefs.GetInt("Type Récompense1") == 2)
+ {
+ laff += recompense_defi1;
+ PlayerPrefs.SetInt("Maximum Laff2", laff);
+ PlayerPrefs.SetInt("Current Laff2", laff);
+ }
+ PlayerPrefs.SetInt("Progression Défi1", -1);
+ PlayerPrefs.SetInt("Type Défi1", 0);
+ PlayerPrefs.SetString("Type Cog Défi1", "null");
+ PlayerPrefs.SetInt("Niveau Cog Défi1", 0);
+ PlayerPrefs.SetInt("Objectif Défi1", 0);
+ PlayerPrefs.SetInt("Type Récompense1", 0);
+ PlayerPrefs.SetInt("Récompense1", 0);
+ PlayerPrefs.SetInt("Serial Defi1", -1);
+ PlayerPrefs.Save();
+ }
+ else
+ {
+ Defi_screen.SetActive(true);
+ PlayerPrefs.SetInt("peut bouger", 0);
+ }
+ }
+ }
+ 
  void OnTriggerEnter (Collider col)
  {
  if (col.gameObject.tag == "Heal Ice")

@@ -63,8 +63,8 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 
 		// Check if objective is reached
 		if (PlayerPrefs.GetInt("PNJ Défi1 Progression") == PlayerPrefs.GetInt("PNJ Défi1 Objectif")) {
-			// When progression equals the objective, the dialogue jumps to the reward lines. This
-			// also fires with both keys unset (0 == 0), so a fresh save skips the quest intro.
+			// When progression equals the objective, the dialogue jumps to the reward lines. A
+			// fresh save starts progression at -1 (First_login_pseudo), so it plays the intro.
 			dialogue_nb = 7;
 		}
 
@@ -105,8 +105,9 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 		PlayerPrefs.SetInt("chat", 0);
 		PlayerPrefs.SetInt("peut bouger", 1);
 
-		// Back to dialogue level 5
+		// Back to dialogue level 5, saved for the next visit too
 		dialogue_nb = 5;
+		PlayerPrefs.SetInt("dialogue_nb", dialogue_nb);
 
 			// Change text
 			TextPNJ.GetComponent<TextMesh>().text = "Mon trophée... Vais-je\nle revoir un jour?";
@@ -145,9 +146,9 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 		int laff = 3;
 		// Adds 3 to the saved maximum and refills current health to it. For example, a maximum of
 		// 15 becomes 18 and current health becomes 18.
-		laff += PlayerPrefs.GetInt("Maximum Laff");
-		PlayerPrefs.SetInt("Maximum Laff", laff);
-		PlayerPrefs.SetInt("Current Laff", laff);
+		laff += PlayerPrefs.GetInt("Maximum Laff2");
+		PlayerPrefs.SetInt("Maximum Laff2", laff);
+		PlayerPrefs.SetInt("Current Laff2", laff);
 
 		}
 		else if (dialogue == 11) {
@@ -168,8 +169,9 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 		PlayerPrefs.SetInt("chat", 0);
 		PlayerPrefs.SetInt("peut bouger", 1);
 
-		// Back to dialogue level 12 (when speaking more than one time)
+		// Back to dialogue level 12 (when speaking more than one time), saved for the next visit too
 		dialogue_nb = 12;
+		PlayerPrefs.SetInt("dialogue_nb", dialogue_nb);
 
 			// Change text
 			TextPNJ.GetComponent<TextMesh>().text = "Toontown a besoin\nde Toons comme toi!";

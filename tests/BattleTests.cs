@@ -6,7 +6,7 @@ public class BattleTests : Scene
     private static readonly Material Green = new Material(), Yellow = new Material(), Orange = new Material(), Red = new Material();
 
     /// <summary>The street as a fight needs it: the toon, the gag buttons, the arrows and the texts.</summary>
-    private static GameObject Street()
+    internal static GameObject Street()
     {
         Load("TTC_Street_DD");
         PlayerPrefs.SetInt("Nb_Throw_Lvl1", 30);
@@ -38,7 +38,7 @@ public class BattleTests : Scene
     }
 
     /// <summary>A cog, its stats drawn by its own scripts, walks into the toon.</summary>
-    private static GameObject Join(GameObject toon, string name)
+    internal static GameObject Join(GameObject toon, string name)
     {
         GameObject cog = Cog(name);
         Frames(10);
@@ -62,7 +62,7 @@ public class BattleTests : Scene
         Frames(300);
     }
 
-    private static void Defeat(GameObject cog, string arrow = null)
+    internal static void Defeat(GameObject cog, string arrow = null)
     {
         cog.GetComponent<CogHP>().cog_hp = 1;
         for (int i = 0; i < 10 && GameObject.Find(cog.name) != null; i++) Turn("Squirting Flower", arrow);
