@@ -70,8 +70,6 @@ namespace UnityEngine
             this.w = w;
         }
 
-        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
-
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             Vector3 n = axis.normalized;
