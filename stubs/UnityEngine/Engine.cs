@@ -95,14 +95,9 @@ namespace UnityEngine
         /// <summary>Empties the scene, the coroutines and the input.</summary>
         public static void Reset()
         {
-            foreach (GameObject g in objects) g.inScene = false;
-            objects.Clear();
-            coroutines.Clear();
+            Load(activeScene);
             keys.Clear();
-            hovered = lastHovered = clicked = null;
-            mouseDown = false;
             pendingScene = null;
-            scripts = 0;
         }
 
         internal static bool FromScript { get { return scripts > 0; } }
