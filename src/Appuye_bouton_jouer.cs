@@ -96,6 +96,8 @@ public class Appuye_bouton_jouer : MonoBehaviour
             {
                 //activer chrono
                 timer.SetActive(true);
+                //activer le token
+                token.SetActive(true);
             }
 
 

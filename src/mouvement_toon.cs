@@ -138,7 +138,8 @@ public class Mouvement_Toon : MonoBehaviour
  if (PlayerPrefs.GetInt("Objectif Défi1") != 0 && PlayerPrefs.GetInt("Progression Défi1") == PlayerPrefs.GetInt("Objectif Défi1"))
  {
  // A type-2 reward raises the max laff and fills it; a type-1 reward (a picture) has nothing
- // to give in the game. The slot is then freed as First_login_pseudo sets it.
+ // to give in the game; a type-3 reward (Terry Toir's errand) was given by Terry. The slot is then
+ // freed as First_login_pseudo sets it, and the errand is cleared from the book and from Terry.
  if (PlayerPrefs.GetInt("Type Récompense1") == 2)
  {
  laff += recompense_defi1;
@@ -153,6 +154,8 @@ public class Mouvement_Toon : MonoBehaviour
  PlayerPrefs.SetInt("Type Récompense1", 0);
  PlayerPrefs.SetInt("Récompense1", 0);
  PlayerPrefs.SetInt("Serial Defi1", -1);
+ PlayerPrefs.SetString("Défi1_PNJ_tosee", "");
+ PlayerPrefs.SetInt("dialogue_nb", 0);
  PlayerPrefs.Save();
  }
  else

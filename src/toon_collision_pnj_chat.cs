@@ -149,6 +149,8 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 		laff += PlayerPrefs.GetInt("Maximum Laff2");
 		PlayerPrefs.SetInt("Maximum Laff2", laff);
 		PlayerPrefs.SetInt("Current Laff2", laff);
+		// The errand counts as done: the officer at Toon HQ takes it in.
+		PlayerPrefs.SetInt("Progression Défi1", PlayerPrefs.GetInt("Objectif Défi1"));
 
 		}
 		else if (dialogue == 11) {

@@ -128,13 +128,17 @@ public class ChallengeTests : Scene
     }
 
     [Fact]
-    public void Job11_TerryToir_TheTrophyHuntGivesThreeMaxLaff()
+    public void Job11_TerryToir_TheTrophyHuntGivesThreeMaxLaffThenTheOfficerFreesTheSlot()
     {
         Load("First Login");
         Make("First Login").AddComponent<First_login_pseudo>();
         Frames(1);
-        PlayerPrefs.SetInt("Type Défi1", 6);
-        PlayerPrefs.SetInt("Phase PNJ Défi1", 1);
+        GameObject toon = HQ();
+        Touch(toon, "PNJ_HQ");
+        defitoon_generator_TTC offers = GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>();
+        (offers.defi1_type, offers.defi1_recompense_type) = (6, 3);
+        Engine.Click(GameObject.Find("Choisir1"));
+        Frames(1);
         GameObject box = Terry();
         Assert.Equal("Soit le bienvenu Toon!\nJe t'appelle à l'aide", Text<TextMesh>("PNJ Text").text);
         Assert.True(box.GetComponent<Renderer>().enabled);
@@ -150,7 +154,7 @@ public class ChallengeTests : Scene
         Assert.Equal("Mon trophée... Vais-je\nle revoir un jour?", Say(box));
         Assert.False(box.GetComponent<Renderer>().enabled);
 
-        GameObject toon = BattleTests.Street();
+        toon = BattleTests.Street();
         for (int i = 0; i < 10 && PlayerPrefs.GetInt("PNJ Défi1 Progression") == 0; i++)
         {
             GameObject cog = BattleTests.Join(toon, "Loibot" + i);
@@ -166,5 +170,22 @@ public class ChallengeTests : Scene
         Assert.Equal("3 points de vie\nmaximum pour toi!", Say(box));
         Assert.Equal(18, PlayerPrefs.GetInt("Maximum Laff2"));
         Assert.Equal(18, PlayerPrefs.GetInt("Current Laff2"));
+        for (int i = 0; i < 3; i++) Say(box);
+
+        toon = HQ();
+        Make("Page Défitoon").AddComponent<toon_book_defis>();
+        Make("Intitulé Défi 1").AddComponent<GUIText>();
+        Make("Récompense Défi 1").AddComponent<GUIText>();
+        Touch(toon, "PNJ_HQ");
+        Assert.Null(GameObject.Find("Défitoon Screen"));
+        Assert.Equal(18, PlayerPrefs.GetInt("Maximum Laff2"));
+        Assert.Equal((0, 0, -1, 0), (PlayerPrefs.GetInt("Type Défi1"), PlayerPrefs.GetInt("Objectif Défi1"), PlayerPrefs.GetInt("Progression Défi1"), PlayerPrefs.GetInt("dialogue_nb")));
+        Touch(toon, "PNJ_HQ");
+        offers = GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>();
+        offers.defi2_type = 1;
+        Engine.Click(GameObject.Find("Choisir2"));
+        Frames(1);
+        Assert.Equal(offers.defi2_nombre, PlayerPrefs.GetInt("Objectif Défi1"));
+        Assert.Equal("Vaincre " + offers.defi2_nombre + " Cogs\nA Toontown Central\n0 sur " + offers.defi2_nombre + " vaincus", Text<GUIText>("Intitulé Défi 1").text);
     }
 }

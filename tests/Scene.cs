@@ -38,11 +38,14 @@ public abstract class Scene
         return go;
     }
 
-    /// <summary>The toon as the area scenes hold it, with its name label.</summary>
+    /// <summary>The toon as the area scenes hold it, with its name label; a new toon has 15 laff.</summary>
     protected static GameObject Toon()
     {
-        PlayerPrefs.SetInt("Current Laff2", 15);
-        PlayerPrefs.SetInt("Maximum Laff2", 15);
+        if (PlayerPrefs.GetInt("Maximum Laff2") == 0)
+        {
+            PlayerPrefs.SetInt("Current Laff2", 15);
+            PlayerPrefs.SetInt("Maximum Laff2", 15);
+        }
         Make("Toon Description").AddComponent<TextMesh>();
         GameObject toon = Make("Toon_Prototype_1");
         toon.AddComponent<Rigidbody>();

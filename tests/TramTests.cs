@@ -98,6 +98,7 @@ public class TramTests : Scene
         Frames(17, 1f);
         AssertGameOn();
         Assert.NotNull(GameObject.Find("Timer"));
+        Assert.NotNull(GameObject.Find("Token_Nb"));
         Engine.Hold(KeyCode.UpArrow);
         Frames(1);
         Engine.Release(KeyCode.UpArrow);
@@ -188,11 +189,13 @@ public class TramTests : Scene
     [Fact]
     public void Job17_SavingTheRingScore()
     {
+        PlayerPrefs.SetInt("Jellybeans", 12);
+        Load("Tramway_RingGame");
         Make("Toon_Prototype_1").AddComponent<score>();
         GameObject saver = Make("Jellybeans");
         saver.AddComponent<jellybeans>();
-        score.Jellybeans = 42;
+        Frames(1);
         saver.SendMessage("Hi", null);
-        Assert.Equal(42, PlayerPrefs.GetInt("Jellybeans"));
+        Assert.Equal(12, PlayerPrefs.GetInt("Jellybeans"));
     }
 }
