@@ -16,6 +16,8 @@ namespace UnityEngine
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        internal static readonly List<GameObject> doomed = new List<GameObject>();
+        internal static bool inFrame;
         internal static bool mouseDown;
         internal static string activeScene = "";
         internal static string pendingScene;
@@ -31,6 +33,7 @@ namespace UnityEngine
             Time.deltaTime = deltaTime;
             frameCount++;
             scripts++;
+            inFrame = true;
             try
             {
                 List<MonoBehaviour> fresh = Behaviours(false).Where(b => !b.awoken).ToList();
@@ -53,8 +56,11 @@ namespace UnityEngine
             finally
             {
                 scripts--;
+                inFrame = false;
                 mouseDown = false;
             }
+            foreach (GameObject go in doomed.ToList()) Destroy(go);
+            doomed.Clear();
             if (pendingScene != null)
             {
                 string scene = pendingScene;
@@ -107,6 +113,7 @@ namespace UnityEngine
             foreach (GameObject g in objects) g.inScene = false;
             objects.Clear();
             coroutines.Clear();
+            doomed.Clear();
             hovered = lastHovered = clicked = null;
             activeScene = scene;
         }
@@ -115,6 +122,12 @@ namespace UnityEngine
         {
             go.inScene = true;
             objects.Add(go);
+        }
+
+        internal static void Destroy(GameObject go)
+        {
+            go.transform.SetParent(null);
+            Remove(go);
         }
 
         internal static void Remove(GameObject go)

@@ -28,13 +28,15 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Takes a game object and its children out of the scene at once, or a component off its object.</summary>
+        /// <summary>Takes a game object and its children out of the scene, or a component off its object. A
+        /// call during a frame takes the object out at the end of the frame, as Unity does: till then
+        /// Find and FindWithTag still see it.</summary>
         public static void Destroy(Object obj)
         {
             if (obj is GameObject go)
             {
-                go.transform.SetParent(null);
-                Engine.Remove(go);
+                if (Engine.inFrame) Engine.doomed.Add(go);
+                else Engine.Destroy(go);
             }
             else if (obj is Component c && c.gameObject != null)
             {
