@@ -46,7 +46,7 @@ public class Appuye_bouton_jouer : MonoBehaviour
 
     /// <summary>
     /// Once clicked, the countdown keeps running. When it ends, Update sets game_on again and shows
-    /// the same elements again.
+    /// the same elements again, once.
     /// </summary>
     void OnMouseDown()
     {
@@ -82,8 +82,8 @@ public class Appuye_bouton_jouer : MonoBehaviour
         //vérifie si le chrono passe sous 0
         if (time < 0)
         {
-            // After the countdown passes zero, time is pinned at -1, so this block runs again on
-            // every later frame; the text is kept from Start, so hiding it again is harmless.
+            // The countdown has ended: this block runs once, then the script is disabled below, so
+            // it never sets game_on back to 1 after the game has ended.
             time = -1;
             //définir le state du impaireablepath à 1
             PlayerPrefs.SetInt("game_on", 1);
@@ -99,6 +99,8 @@ public class Appuye_bouton_jouer : MonoBehaviour
                 //activer le token
                 token.SetActive(true);
             }
+            //le décompte est fini
+            enabled = false;
 
 
         }

@@ -308,7 +308,11 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog1_hp <= 0){
 						cog1_hp = 0;					
 						defitoon("cog1");
-						Destroy((GameObject.FindWithTag("Active Cog")));
+						// Unity destroys the object only at the end of the frame, so the fallen enemy first
+						// loses its tag: the shift and the refresh below then find only live enemies.
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						// Tags shift down so the live enemies always fill slots 1..Cog_InFight
 						// without gaps. The code below finds enemies only by these tags.
 						if (PlayerPrefs.GetInt("Cog_InFight") >= 2)
@@ -335,7 +339,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog2_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 2){
 						cog2_hp = 0;					
 						defitoon("cog2");
-						Destroy((GameObject.FindWithTag("Active Cog2")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog2");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						
 						if (PlayerPrefs.GetInt("Cog_InFight") >= 3){
 							GameObject.FindWithTag("Active Cog3").tag = "Active Cog2";
@@ -354,7 +360,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog3_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 3){
 						cog3_hp = 0;					
 						defitoon("cog3");
-						Destroy((GameObject.FindWithTag("Active Cog3")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog3");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						
 						if (PlayerPrefs.GetInt("Cog_InFight") == 4){
 							GameObject.FindWithTag("Active Cog4").tag = "Active Cog3";}
@@ -369,7 +377,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog4_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") == 4){
 						cog4_hp = 0;					
 						defitoon("cog4");
-						Destroy((GameObject.FindWithTag("Active Cog4")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog4");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 			
 						var c4 = PlayerPrefs.GetInt("Cog_InFight");
 						c4 -= 1;
@@ -687,7 +697,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 					else
 					defi += 1;
 				}
-				else if(PlayerPrefs.GetInt("Type Défi1") == 6){
+				// Terry Toir's hunt counts only while it runs: its objective is 0 before Terry asks
+				// for the trophy and once it is back, so no defeat then leads to his reward lines.
+				else if(PlayerPrefs.GetInt("Type Défi1") == 6 && PlayerPrefs.GetInt("PNJ Défi1 Objectif") > 0){
 					if (PlayerPrefs.GetInt("PNJ Défi1 Level") <= GameObject.FindWithTag("Active Cog").GetComponent<CogHP>().cog_level){
 						Debug.Log("cog level valide");
 					if (PlayerPrefs.GetString("PNJ Défi1 Type") != string.Empty)
@@ -758,7 +770,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 					else
 					defi += 1;
 				}
-					else if(PlayerPrefs.GetInt("Type Défi1") == 6){
+					else if(PlayerPrefs.GetInt("Type Défi1") == 6 && PlayerPrefs.GetInt("PNJ Défi1 Objectif") > 0){
 					if (PlayerPrefs.GetInt("PNJ Défi1 Level") <= GameObject.FindWithTag("Active Cog2").GetComponent<CogHP>().cog_level){
 						Debug.Log("cog level valide");
 					if (PlayerPrefs.GetString("PNJ Défi1 Type") != string.Empty)
@@ -823,7 +835,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 					else
 					defi += 1;
 				}
-					else if(PlayerPrefs.GetInt("Type Défi1") == 6){
+					else if(PlayerPrefs.GetInt("Type Défi1") == 6 && PlayerPrefs.GetInt("PNJ Défi1 Objectif") > 0){
 					if (PlayerPrefs.GetInt("PNJ Défi1 Level") <= GameObject.FindWithTag("Active Cog3").GetComponent<CogHP>().cog_level){
 						Debug.Log("cog level valide");
 					if (PlayerPrefs.GetString("PNJ Défi1 Type") != string.Empty)
@@ -888,7 +900,7 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 					else
 					defi += 1;
 				}
-					else if(PlayerPrefs.GetInt("Type Défi1") == 6){
+					else if(PlayerPrefs.GetInt("Type Défi1") == 6 && PlayerPrefs.GetInt("PNJ Défi1 Objectif") > 0){
 					if (PlayerPrefs.GetInt("PNJ Défi1 Level") <= GameObject.FindWithTag("Active Cog4").GetComponent<CogHP>().cog_level){
 						Debug.Log("cog level valide");
 					if (PlayerPrefs.GetString("PNJ Défi1 Type") != string.Empty)
@@ -1171,7 +1183,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog1_hp <= 0){
 						cog1_hp = 0;					
 						defitoon("cog1");
-						Destroy((GameObject.FindWithTag("Active Cog")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						if (PlayerPrefs.GetInt("Cog_InFight") >= 2)
 						GameObject.FindWithTag("Active Cog2").tag = "Active Cog";
 					if (PlayerPrefs.GetInt("Cog_InFight") >= 3){
@@ -1190,7 +1204,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog2_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 2){
 						cog2_hp = 0;					
 						defitoon("cog2");
-						Destroy((GameObject.FindWithTag("Active Cog2")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog2");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						
 						if (PlayerPrefs.GetInt("Cog_InFight") >= 3){
 							GameObject.FindWithTag("Active Cog3").tag = "Active Cog2";
@@ -1207,7 +1223,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog3_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") >= 3){
 						cog3_hp = 0;					
 						defitoon("cog3");
-						Destroy((GameObject.FindWithTag("Active Cog3")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog3");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 						
 						if (PlayerPrefs.GetInt("Cog_InFight") == 4){
 							GameObject.FindWithTag("Active Cog4").tag = "Active Cog3";}
@@ -1221,7 +1239,9 @@ GameObject.Find("Choose_Cog").GetComponent<GUITexture>().enabled = false;
 			if (cog4_hp <= 0 && PlayerPrefs.GetInt("Cog_InFight") == 4){
 						cog4_hp = 0;					
 						defitoon("cog4");
-						Destroy((GameObject.FindWithTag("Active Cog4")));
+						GameObject cog_mort = GameObject.FindWithTag("Active Cog4");
+						cog_mort.tag = "Untagged";
+						Destroy(cog_mort);
 			
 						var c4 = PlayerPrefs.GetInt("Cog_InFight");
 						c4 -= 1;

@@ -134,10 +134,14 @@ public class achat_gags : MonoBehaviour
             else if (nb_cupcakes < 0)
                 //il reste à 0
                 nb_cupcakes = 0;
-            //sinon si nb de jellybeans est à 0
-            else if (PlayerPrefs.GetInt("Jellybeans") == 0)
+            //sinon si c'est un achat et que nb de jellybeans est à 0
+            else if (poubelle_on == 0 && PlayerPrefs.GetInt("Jellybeans") == 0)
+            {
                 //définir un playerpref à 0
                 PlayerPrefs.SetInt("Jellybeans", 0);
+                //l'achat est refusé: le nombre revient à celui enregistré
+                nb_cupcakes = PlayerPrefs.GetInt("Nb_Throw_Lvl1");
+            }
             else
             {
                 //si le mode poubelle est désactivé
@@ -173,10 +177,14 @@ public class achat_gags : MonoBehaviour
             else if (nb_squirting_flowers < 0)
                 //il reste à 0
                 nb_squirting_flowers = 0;
-            //sinon si nb de jellybeans est à 0
-            else if (PlayerPrefs.GetInt("Jellybeans") == 0)
+            //sinon si c'est un achat et que nb de jellybeans est à 0
+            else if (poubelle_on == 0 && PlayerPrefs.GetInt("Jellybeans") == 0)
+            {
                 //définir un playerpref à 0
                 PlayerPrefs.SetInt("Jellybeans", 0);
+                //l'achat est refusé: le nombre revient à celui enregistré
+                nb_squirting_flowers = PlayerPrefs.GetInt("Nb_Squirt_Lvl1");
+            }
             else
             {
                 //si le mode poubelle est désactivé
@@ -212,10 +220,14 @@ public class achat_gags : MonoBehaviour
             else if (nb_fruit_pie_slice < 0)
                 //il reste à 0
                 nb_fruit_pie_slice = 0;
-            //sinon si nb de jellybeans est à 0
-            else if (PlayerPrefs.GetInt("Jellybeans") == 0)
+            //sinon si c'est un achat et que nb de jellybeans est à 0
+            else if (poubelle_on == 0 && PlayerPrefs.GetInt("Jellybeans") == 0)
+            {
                 //définir un playerpref à 0
                 PlayerPrefs.SetInt("Jellybeans", 0);
+                //l'achat est refusé: le nombre revient à celui enregistré
+                nb_fruit_pie_slice = PlayerPrefs.GetInt("Nb_Throw_Lvl2");
+            }
             else
             {
                 //si le mode poubelle est désactivé
@@ -251,10 +263,14 @@ public class achat_gags : MonoBehaviour
             else if (nb_squirting_duck < 0)
                 //il reste à 0
                 nb_squirting_duck = 0;
-            //sinon si nb de jellybeans est à 0
-            else if (PlayerPrefs.GetInt("Jellybeans") == 0)
+            //sinon si c'est un achat et que nb de jellybeans est à 0
+            else if (poubelle_on == 0 && PlayerPrefs.GetInt("Jellybeans") == 0)
+            {
                 //définir un playerpref à 0
                 PlayerPrefs.SetInt("Jellybeans", 0);
+                //l'achat est refusé: le nombre revient à celui enregistré
+                nb_squirting_duck = PlayerPrefs.GetInt("Nb_Squirt_Lvl2");
+            }
             else
             {
                 //si le mode poubelle est désactivé

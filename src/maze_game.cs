@@ -9,6 +9,8 @@ public class maze_game : MonoBehaviour {
 	// Use this for initialization
 	public void Start()
 	{
+		// A game that ended during a stun left the flag set: each game starts unstunned.
+		PlayerPrefs.SetInt("stunned_mazegame", 0);
 	}
 
 	/// <summary>
@@ -42,8 +44,8 @@ public class maze_game : MonoBehaviour {
 
 	public void OnCollisionEnter(Collision col)
 	{
-		// Each hit starts its own Wait coroutine. An earlier coroutine can clear the stun while a
-		// later one is still waiting, so the stun can end early.
+		// Each hit starts its own Wait coroutine; the flag counts the stuns still running, so the
+		// stun ends two seconds after the last hit.
 		if (col.gameObject.tag == "Cog")
 		StartCoroutine(Wait());
 	}
@@ -51,7 +53,7 @@ public class maze_game : MonoBehaviour {
 	public void Update()
 	{
 	// Input and the token display are only processed while game_on is 1. The stun flag lives in
-	// PlayerPrefs, so a 1 left behind still blocks movement.
+	// PlayerPrefs, so Start clears what a game that ended during a stun left behind.
 	if (PlayerPrefs.GetInt ("game_on") == 1) {
 			GameObject.Find("Nb").GetComponent<GUIText>().text = (i).ToString();
 
@@ -143,9 +145,9 @@ public class maze_game : MonoBehaviour {
 
 	public IEnumerator Wait()
 	{
-		PlayerPrefs.SetInt("stunned_mazegame", 1);
+		PlayerPrefs.SetInt("stunned_mazegame", PlayerPrefs.GetInt("stunned_mazegame") + 1);
 		yield return new WaitForSeconds(2);
-		PlayerPrefs.SetInt("stunned_mazegame", 0);
+		PlayerPrefs.SetInt("stunned_mazegame", PlayerPrefs.GetInt("stunned_mazegame") - 1);
 	}
 
 	public void LateUpdate()

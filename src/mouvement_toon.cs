@@ -202,8 +202,8 @@ public class Mouvement_Toon : MonoBehaviour
  PlayerPrefs.Save();
  }
  }
- // j stays 0 unless a cog joins, so the reroll in the last branch becomes Range(0, 0), which
- // returns 0 and re-arms the next join.
+ // j stays 0 unless a cog joins; the reroll in the last branch reads the count in the fight, so a
+ // rejected cog leaves the next one the same 1/(2n) chance (out of a fight, Range(0, 0) re-arms it).
  int j = new int();
  // A cog joins only while fewer than 4 are in the fight and chance_ofcoginc is 0. After the n-th
  // join, the next cog is allowed with probability 1/(2n). For example, after the 2nd join Range(0,
@@ -296,7 +296,7 @@ public class Mouvement_Toon : MonoBehaviour
  }
  else if (col.gameObject.tag == "Cog" && chance_ofcoginc > 0)
  {
- chance_ofcoginc = Random.Range(0, 2 * j);
+ chance_ofcoginc = Random.Range(0, 2 * PlayerPrefs.GetInt("Cog_InFight"));
  Destroy(col.gameObject);
  }
  }

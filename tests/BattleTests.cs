@@ -28,7 +28,8 @@ public class BattleTests : Scene
         {
             GameObject button = Make(arrow);
             button.AddComponent<GUITexture>().enabled = false;
-            button.AddComponent<Fight_Pick_Gags>();
+            Fight_Pick_Gags pick = button.AddComponent<Fight_Pick_Gags>();
+            (pick.mat_cog_green, pick.mat_cog_yellow, pick.mat_cog_orange, pick.mat_cog_red) = (Green, Yellow, Orange, Red);
         }
         foreach (string text in new[] { "Toon Text", "Cog Text", "Nb_Cupcake_fight", "Nb_Fruit_Pie_Slice_fight", "Nb_Squirting_fight", "Nb_Squirting_Duck_fight", "Lancer EXP_fight", "Eclaboussure EXP_fight" })
             Make(text).AddComponent<GUIText>();
@@ -123,6 +124,10 @@ public class BattleTests : Scene
         Assert.Equal(secondHp - hit, second.GetComponent<CogHP>().cog_hp);
         Assert.Equal(firstHp, first.GetComponent<CogHP>().cog_hp);
         Assert.False(Text<GUITexture>("Arrow4_3").enabled);
+
+        Defeat(first, "Arrow4_2");
+        Assert.Equal("Active Cog", second.tag);
+        Assert.Equal(second.GetComponent<CogHP>().cog_hp, Fight_Pick_Gags.cog1_hp);
     }
 
     [Fact]
@@ -135,6 +140,7 @@ public class BattleTests : Scene
         Defeat(lead, "Arrow3_1");
         Assert.Equal("Active Cog", second.tag);
         Assert.Equal("Active Cog2", third.tag);
+        Assert.Same(Green, second.transform.FindChild("Laff_Sphere").GetComponent<Renderer>().material);
         Assert.Equal(2, PlayerPrefs.GetInt("Cog_InFight"));
         Assert.Equal(1, PlayerPrefs.GetInt("Nombre de Cogs battus"));
         Assert.Equal(1, PlayerPrefs.GetInt("Combat"));

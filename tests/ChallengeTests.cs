@@ -139,6 +139,14 @@ public class ChallengeTests : Scene
         (offers.defi1_type, offers.defi1_recompense_type) = (6, 3);
         Engine.Click(GameObject.Find("Choisir1"));
         Frames(1);
+        toon = BattleTests.Street();
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject cog = BattleTests.Join(toon, "Loibot" + i);
+            cog.GetComponent<CogHP>().cog_type = "Loibot";
+            BattleTests.Defeat(cog);
+        }
+        Assert.Equal(-1, PlayerPrefs.GetInt("PNJ Défi1 Progression"));
         GameObject box = Terry();
         Assert.Equal("Soit le bienvenu Toon!\nJe t'appelle à l'aide", Text<TextMesh>("PNJ Text").text);
         Assert.True(box.GetComponent<Renderer>().enabled);

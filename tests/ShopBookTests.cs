@@ -123,14 +123,18 @@ public class ShopBookTests : Scene
     }
 
     [Fact]
-    public void GagShop_CapsAtTenAndFive_DiscardStopsAtZero_NothingWithoutJellybeans()
+    public void GagShop_CapsAtTenAndFive_DiscardStopsAtZero_BuyingNeedsJellybeansDiscardingDoesNot()
     {
         PlayerPrefs.SetInt("Jellybeans", 5);
         PlayerPrefs.SetInt("Nb_Throw_Lvl1", 10);
         PlayerPrefs.SetInt("Nb_Throw_Lvl2", 5);
         PlayerPrefs.SetInt("Nb_Squirt_Lvl1", 0);
-        Shop();
-        Frames(2);
+        GameObject toon = Shop();
+        Frames(1);
+        GameObject trader = Make("Trader");
+        trader.tag = "Gag Shop Trader G";
+        toon.SendMessage("OnCollisionEnter", new Collision(trader));
+        Frames(32, 0.05f);
         foreach (string button in new[] { "Cupcake", "Fruit_Pie_Slice" })
         {
             Engine.Click(GameObject.Find(button));
@@ -149,9 +153,26 @@ public class ShopBookTests : Scene
         PlayerPrefs.SetInt("mode_poubelle_on", 0);
         PlayerPrefs.SetInt("Jellybeans", 0);
         Frames(1);
-        Engine.Click(GameObject.Find("Squirting Flower"));
-        Frames(1);
+        for (int i = 0; i < 3; i++)
+        {
+            Engine.Click(GameObject.Find("Squirting Flower"));
+            Frames(1);
+        }
         Assert.Equal(0, PlayerPrefs.GetInt("Nb_Squirt_Lvl1"));
         Assert.Equal(0, PlayerPrefs.GetInt("Jellybeans"));
+        PlayerPrefs.SetInt("Jellybeans", 2);
+        Frames(1);
+        Engine.Click(GameObject.Find("Squirting Flower"));
+        Frames(1);
+        Assert.Equal(1, PlayerPrefs.GetInt("Nb_Squirt_Lvl1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Jellybeans"));
+
+        PlayerPrefs.SetInt("Jellybeans", 0);
+        PlayerPrefs.SetInt("mode_poubelle_on", 1);
+        Frames(1);
+        Engine.Click(GameObject.Find("Cupcake"));
+        Frames(1);
+        Assert.Equal(9, PlayerPrefs.GetInt("Nb_Throw_Lvl1"));
+        Assert.Equal("9", Text<GUIText>("Trade_Nb_Cupcake").text);
     }
 }

@@ -9,8 +9,6 @@ public class TramTests : Scene
         Make("Chrono").AddComponent<GUIText>();
         Make("Song");
         Make("Texte explicatif");
-        GameObject play = Make("Jouer");
-        play.AddComponent<Appuye_bouton_jouer>();
         if (scene == "Tramway_MazeGame")
         {
             GameObject timer = Make("Timer");
@@ -20,6 +18,8 @@ public class TramTests : Scene
             Make("Nb").AddComponent<GUIText>();
             Make("Main Camera");
         }
+        GameObject play = Make("Jouer");
+        play.AddComponent<Appuye_bouton_jouer>();
         return play;
     }
 
@@ -121,7 +121,9 @@ public class TramTests : Scene
 
         Frames(150, 1f);
         Assert.Equal("Tramway_MazeGame", Active);
-        Frames(30, 1f);
+        Frames(22, 1f);
+        Assert.Equal(0, PlayerPrefs.GetInt("game_on"));
+        Frames(8, 1f);
         Assert.Equal("Tramway_Results", Active);
     }
 
@@ -133,7 +135,9 @@ public class TramTests : Scene
         Make("Main Camera");
         GameObject toon = MazeToon();
         PlayerPrefs.SetInt("game_on", 1);
+        PlayerPrefs.SetInt("stunned_mazegame", 1);
         Frames(1);
+        Assert.Equal(0, PlayerPrefs.GetInt("stunned_mazegame"));
         GameObject cog = Make("Cog");
         cog.tag = "Cog";
         toon.SendMessage("OnCollisionEnter", new Collision(cog));
