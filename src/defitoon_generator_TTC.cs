@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -88,7 +87,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 			case 1:
 				// Level 0 marks a challenge with no level condition.
 				cog_type2_defi1 = 0;
-				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi1_nombre), " Cogs\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = "Vaincre " + defi1_nombre + " Cogs\nA Toontown Central";
 				// The text "Null" marks a challenge with no specific kind; cog_type_defi1 is left
 				// as before in this case.
 				cog_type_str_defi1 = "Null";
@@ -113,7 +112,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi1 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi1_nombre), " "), cog_type_str_defi1), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = "Vaincre " + defi1_nombre + " " + cog_type_str_defi1 + "s\nA Toontown Central";
 				break;
 			case 3:
 				cog_type2_defi1 = 0;
@@ -170,13 +169,13 @@ public class defitoon_generator_TTC : MonoBehaviour
 				// The single-kind challenge asks one fewer: a drawn count of 3..5 is shown and
 				// stored as 2..4.
 				defi1_nombre--;
-				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi1_nombre), " "), cog_type_str_defi1), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = "Vaincre " + defi1_nombre + " " + cog_type_str_defi1 + "s\nA Toontown Central";
 				break;
 			case 4:
 				cog_type_str_defi1 = "Null";
 				// Level threshold is 2 or 3; the label reads "de niveau N ou plus".
 				cog_type2_defi1 = UnityEngine.Random.Range(2, 4);
-				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi1_nombre), " Cogs\nde niveau "), (object)cog_type2_defi1), " ou plus\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = "Vaincre " + defi1_nombre + " Cogs\nde niveau " + cog_type2_defi1 + " ou plus\nA Toontown Central";
 				break;
 			case 5:
 				// Combines a random kind from the four-name list with a level threshold of 2 or 3.
@@ -200,7 +199,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				}
 				// The label for this case has a space after the line break before "A Toontown
 				// Central", unlike the other cases.
-				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi1_nombre), " "), cog_type_str_defi1), "s\nde niveau "), (object)cog_type2_defi1), " ou plus\n A Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé1").GetComponent<GUIText>().text = "Vaincre " + defi1_nombre + " " + cog_type_str_defi1 + "s\nde niveau " + cog_type2_defi1 + " ou plus\n A Toontown Central";
 				break;
 			// Type 6 is a fixed errand with a fixed +3 max health reward. Setting reward type 3
 			// makes the reward block below skip this challenge, so the label written here is kept.
@@ -218,7 +217,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 			case 1:
 				cog_type2_defi2 = 0;
 				cog_type_str_defi2 = "Null";
-				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi2_nombre), " Cogs\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Vaincre " + defi2_nombre + " Cogs\nA Toontown Central";
 				break;
 			case 2:
 				cog_type2_defi2 = 0;
@@ -239,7 +238,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi2 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi2_nombre), " "), cog_type_str_defi2), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Vaincre " + defi2_nombre + " " + cog_type_str_defi2 + "s\nA Toontown Central";
 				break;
 			case 3:
 				cog_type2_defi2 = 0;
@@ -293,12 +292,12 @@ public class defitoon_generator_TTC : MonoBehaviour
 					cog_type_str_defi2 = "Cafteur";
 				}
 				defi2_nombre--;
-				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi2_nombre), " "), cog_type_str_defi2), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Vaincre " + defi2_nombre + " " + cog_type_str_defi2 + "s\nA Toontown Central";
 				break;
 			case 4:
 				cog_type_str_defi2 = "Null";
 				cog_type2_defi2 = UnityEngine.Random.Range(2, 4);
-				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi2_nombre), " Cogs\nde niveau "), (object)cog_type2_defi2), " ou plus\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Vaincre " + defi2_nombre + " Cogs\nde niveau " + cog_type2_defi2 + " ou plus\nA Toontown Central";
 				break;
 			case 5:
 				cog_type2_defi2 = UnityEngine.Random.Range(2, 4);
@@ -319,7 +318,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi2 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi2_nombre), " "), cog_type_str_defi2), "s\nde niveau "), (object)cog_type2_defi2), " ou plus\n A Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Vaincre " + defi2_nombre + " " + cog_type_str_defi2 + "s\nde niveau " + cog_type2_defi2 + " ou plus\n A Toontown Central";
 				break;
 			case 6:
 				UnityEngine.GameObject.Find("Intitulé2").GetComponent<GUIText>().text = "Allez aider Terry Toir\nCupcakes sur-mesure\nRue Gamma";
@@ -333,7 +332,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 			case 1:
 				cog_type2_defi3 = 0;
 				cog_type_str_defi3 = "Null";
-				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi3_nombre), " Cogs\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Vaincre " + defi3_nombre + " Cogs\nA Toontown Central";
 				break;
 			case 2:
 				cog_type2_defi3 = 0;
@@ -354,7 +353,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi3 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi3_nombre), " "), cog_type_str_defi3), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Vaincre " + defi3_nombre + " " + cog_type_str_defi3 + "s\nA Toontown Central";
 				break;
 			case 3:
 				cog_type2_defi3 = 0;
@@ -408,12 +407,12 @@ public class defitoon_generator_TTC : MonoBehaviour
 					cog_type_str_defi3 = "Cafteur";
 				}
 				defi3_nombre--;
-				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi3_nombre), " "), cog_type_str_defi3), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Vaincre " + defi3_nombre + " " + cog_type_str_defi3 + "s\nA Toontown Central";
 				break;
 			case 4:
 				cog_type_str_defi3 = "Null";
 				cog_type2_defi3 = UnityEngine.Random.Range(2, 4);
-				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi3_nombre), " Cogs\nde niveau "), (object)cog_type2_defi3), " ou plus\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Vaincre " + defi3_nombre + " Cogs\nde niveau " + cog_type2_defi3 + " ou plus\nA Toontown Central";
 				break;
 			case 5:
 				cog_type2_defi3 = UnityEngine.Random.Range(2, 4);
@@ -434,7 +433,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi3 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi3_nombre), " "), cog_type_str_defi3), "s\nde niveau "), (object)cog_type2_defi3), " ou plus\n A Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Vaincre " + defi3_nombre + " " + cog_type_str_defi3 + "s\nde niveau " + cog_type2_defi3 + " ou plus\n A Toontown Central";
 				break;
 			case 6:
 				UnityEngine.GameObject.Find("Intitulé3").GetComponent<GUIText>().text = "Allez aider Terry Toir\nCupcakes sur-mesure\nRue Gamma";
@@ -448,7 +447,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 			case 1:
 				cog_type2_defi4 = 0;
 				cog_type_str_defi4 = "Null";
-				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi4_nombre), " Cogs\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Vaincre " + defi4_nombre + " Cogs\nA Toontown Central";
 				break;
 			case 2:
 				cog_type2_defi4 = 0;
@@ -469,7 +468,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi4 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi4_nombre), " "), cog_type_str_defi4), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Vaincre " + defi4_nombre + " " + cog_type_str_defi4 + "s\nA Toontown Central";
 				break;
 			case 3:
 				cog_type2_defi4 = 0;
@@ -523,12 +522,12 @@ public class defitoon_generator_TTC : MonoBehaviour
 					cog_type_str_defi4 = "Cafteur";
 				}
 				defi4_nombre--;
-				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi4_nombre), " "), cog_type_str_defi4), "s\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Vaincre " + defi4_nombre + " " + cog_type_str_defi4 + "s\nA Toontown Central";
 				break;
 			case 4:
 				cog_type_str_defi4 = "Null";
 				cog_type2_defi4 = UnityEngine.Random.Range(2, 4);
-				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi4_nombre), " Cogs\nde niveau "), (object)cog_type2_defi4), " ou plus\nA Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Vaincre " + defi4_nombre + " Cogs\nde niveau " + cog_type2_defi4 + " ou plus\nA Toontown Central";
 				break;
 			case 5:
 				cog_type2_defi4 = UnityEngine.Random.Range(2, 4);
@@ -549,7 +548,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				{
 					cog_type_str_defi4 = "Vendibot";
 				}
-				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Vaincre ", (object)defi4_nombre), " "), cog_type_str_defi4), "s\nde niveau "), (object)cog_type2_defi4), " ou plus\n A Toontown Central") as string);
+				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Vaincre " + defi4_nombre + " " + cog_type_str_defi4 + "s\nde niveau " + cog_type2_defi4 + " ou plus\n A Toontown Central";
 				break;
 			case 6:
 				UnityEngine.GameObject.Find("Intitulé4").GetComponent<GUIText>().text = "Allez aider Terry Toir\nCupcakes sur-mesure\nRue Gamma";
@@ -563,7 +562,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 		{
 			// Picture number 1..4.
 			defi1_recompense = UnityEngine.Random.Range(1, 5);
-			UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : Image Numéro ", (object)defi1_recompense), " de la série") as string);
+			UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = "Récompense : Image Numéro " + defi1_recompense + " de la série";
 		}
 		else if (defi1_recompense_type == 2)
 		{
@@ -572,62 +571,62 @@ public class defitoon_generator_TTC : MonoBehaviour
 			defi1_recompense = UnityEngine.Random.Range(1, 3);
 			if (defi1_recompense == 1)
 			{
-				UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi1_recompense), " Point de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = "Récompense : +" + defi1_recompense + " Point de vie Max";
 			}
 			else if (defi1_recompense == 2)
 			{
-				UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi1_recompense), " Points de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense1").GetComponent<GUIText>().text = "Récompense : +" + defi1_recompense + " Points de vie Max";
 			}
 		}
 		if (defi2_recompense_type == 1)
 		{
 			defi2_recompense = UnityEngine.Random.Range(1, 5);
-			UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : Image Numéro ", (object)defi2_recompense), " de la série") as string);
+			UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = "Récompense : Image Numéro " + defi2_recompense + " de la série";
 		}
 		else if (defi2_recompense_type == 2)
 		{
 			defi2_recompense = UnityEngine.Random.Range(1, 3);
 			if (defi2_recompense == 1)
 			{
-				UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi2_recompense), " Point de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = "Récompense : +" + defi2_recompense + " Point de vie Max";
 			}
 			else if (defi2_recompense == 2)
 			{
-				UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi2_recompense), " Points de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense2").GetComponent<GUIText>().text = "Récompense : +" + defi2_recompense + " Points de vie Max";
 			}
 		}
 		if (defi3_recompense_type == 1)
 		{
 			defi3_recompense = UnityEngine.Random.Range(1, 5);
-			UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : Image Numéro ", (object)defi3_recompense), " de la série") as string);
+			UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = "Récompense : Image Numéro " + defi3_recompense + " de la série";
 		}
 		else if (defi3_recompense_type == 2)
 		{
 			defi3_recompense = UnityEngine.Random.Range(1, 3);
 			if (defi3_recompense == 1)
 			{
-				UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi3_recompense), " Point de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = "Récompense : +" + defi3_recompense + " Point de vie Max";
 			}
 			else if (defi3_recompense == 2)
 			{
-				UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi3_recompense), " Points de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense3").GetComponent<GUIText>().text = "Récompense : +" + defi3_recompense + " Points de vie Max";
 			}
 		}
 		if (defi4_recompense_type == 1)
 		{
 			defi4_recompense = UnityEngine.Random.Range(1, 5);
-			UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : Image Numéro ", (object)defi4_recompense), " de la série") as string);
+			UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = "Récompense : Image Numéro " + defi4_recompense + " de la série";
 		}
 		else if (defi4_recompense_type == 2)
 		{
 			defi4_recompense = UnityEngine.Random.Range(1, 3);
 			if (defi4_recompense == 1)
 			{
-				UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi4_recompense), " Point de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = "Récompense : +" + defi4_recompense + " Point de vie Max";
 			}
 			else if (defi4_recompense == 2)
 			{
-				UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Récompense : +", (object)defi4_recompense), " Points de vie Max") as string);
+				UnityEngine.GameObject.Find("Récompense4").GetComponent<GUIText>().text = "Récompense : +" + defi4_recompense + " Points de vie Max";
 			}
 		}
 	}
