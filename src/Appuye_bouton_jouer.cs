@@ -22,7 +22,7 @@ public class Appuye_bouton_jouer : MonoBehaviour
     void Start()
     {
         //définir chrono comme le chrono du jeu
-        chrono = GameObject.Find("Chrono").GetComponent(typeof(GUIText)) as GUIText;
+        chrono = GameObject.Find("Chrono").GetComponent<GUIText>();
         music = GameObject.Find("Song");
         texte = GameObject.Find("Texte explicatif");
         //désactive la musique

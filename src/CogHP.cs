@@ -33,12 +33,12 @@ public class CogHP : MonoBehaviour
  if (minuteur > 0.1f)
  {
  minuteur = -1;
- cog_hp = (transform.FindChild("Cog Description").GetComponent(typeof(text_3d_Cog_TTC)) as text_3d_Cog_TTC).hp;
+ cog_hp = transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().hp;
  // cog_hp_base keeps the starting hp and does not change when cog_hp is reduced.
- cog_hp_base = (transform.FindChild("Cog Description").GetComponent(typeof(text_3d_Cog_TTC)) as text_3d_Cog_TTC).hp;
- cog_name = (transform.FindChild("Cog Description").GetComponent(typeof(text_3d_Cog_TTC)) as text_3d_Cog_TTC).cog_name;
- cog_type = (transform.FindChild("Cog Description").GetComponent(typeof(text_3d_Cog_TTC)) as text_3d_Cog_TTC).cog_family;
- cog_level = (transform.FindChild("Cog Description").GetComponent(typeof(text_3d_Cog_TTC)) as text_3d_Cog_TTC).cog_level;
+ cog_hp_base = transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().hp;
+ cog_name = transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_name;
+ cog_type = transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_family;
+ cog_level = transform.FindChild("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_level;
  }
  }
 }

@@ -31,10 +31,10 @@ public class Gag_Shop_gagnombre : MonoBehaviour
         PlayerPrefs.SetInt("chat", 0);
 
         //définir les variables Cupcakes, Squirting_Flowers...
-        Cupcakes = GameObject.Find("Trade_Nb_Cupcake").GetComponent(typeof(GUIText)) as GUIText;
-        Squirting_Flowers = GameObject.Find("Trade_Nb_Squirting_Flower").GetComponent(typeof(GUIText)) as GUIText;
-        Fruit_pie_slice = GameObject.Find("Trade_Nb_Fruit_Pie_Slice").GetComponent(typeof(GUIText)) as GUIText;
-        Squirting_Duck= GameObject.Find("Trade_Nb_Squirting_Duck").GetComponent(typeof(GUIText)) as GUIText;
+        Cupcakes = GameObject.Find("Trade_Nb_Cupcake").GetComponent<GUIText>();
+        Squirting_Flowers = GameObject.Find("Trade_Nb_Squirting_Flower").GetComponent<GUIText>();
+        Fruit_pie_slice = GameObject.Find("Trade_Nb_Fruit_Pie_Slice").GetComponent<GUIText>();
+        Squirting_Duck= GameObject.Find("Trade_Nb_Squirting_Duck").GetComponent<GUIText>();
 
         //définir le gameob Achats terminés
         achat_end = GameObject.Find("Achats terminés");

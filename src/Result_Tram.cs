@@ -19,7 +19,7 @@ public class Result_Tram : MonoBehaviour {
     IEnumerator Start () {
         print_jelly = PlayerPrefs.GetInt("Jellybeans");
         //attribue le nb de jellys à ce le préfs
-        GameObject.Find("Nb_J").GetComponent(typeof(GUIText)).GetComponent<GUIText>().text = PlayerPrefs.GetInt("Jellybeans").ToString();
+        GameObject.Find("Nb_J").GetComponent<GUIText>().text = PlayerPrefs.GetInt("Jellybeans").ToString();
         //définir nb de jellys win à son préfs
         jellys_w = PlayerPrefs.GetInt("Jellys_Win");
         
@@ -27,7 +27,7 @@ public class Result_Tram : MonoBehaviour {
         for (i = 0; i <= jellys_w; i++)
         {
             //affiche le nb
-            GameObject.Find("Nb_JW").GetComponent(typeof(GUIText)).GetComponent<GUIText>().text = i.ToString();
+            GameObject.Find("Nb_JW").GetComponent<GUIText>().text = i.ToString();
             //attend 0.1 seconde
             yield return new WaitForSeconds(0.1f);
         }
@@ -38,13 +38,13 @@ public class Result_Tram : MonoBehaviour {
         for (i = jellys_w - 1; i >= 0; i--)
         {
             //affiche le nb
-            GameObject.Find("Nb_JW").GetComponent(typeof(GUIText)).GetComponent<GUIText>().text = i.ToString();
+            GameObject.Find("Nb_JW").GetComponent<GUIText>().text = i.ToString();
             //ajoute 1 jellybean
             print_jelly = print_jelly + 1;
             //change le playerpref de l'argent
             PlayerPrefs.SetInt("Jellybeans", print_jelly);
             //affiche la nouvelle valeur du playerpref
-            GameObject.Find("Nb_J").GetComponent(typeof(GUIText)).GetComponent<GUIText>().text = PlayerPrefs.GetInt("Jellybeans").ToString();
+            GameObject.Find("Nb_J").GetComponent<GUIText>().text = PlayerPrefs.GetInt("Jellybeans").ToString();
             //attend 0.1 seconde
             yield return new WaitForSeconds(0.1f);
         }

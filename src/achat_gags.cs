@@ -54,21 +54,21 @@ public class achat_gags : MonoBehaviour
         ThrowXP = PlayerPrefs.GetInt("ThrowXP");
         SquirtXP = PlayerPrefs.GetInt("SquirtXP");
 
-        Cupcakes = GameObject.Find("Trade_Nb_Cupcake").GetComponent(typeof(GUIText)) as GUIText;
+        Cupcakes = GameObject.Find("Trade_Nb_Cupcake").GetComponent<GUIText>();
         //définir nb_cupcakes comme son préfs
         nb_cupcakes = PlayerPrefs.GetInt("Nb_Throw_Lvl1");
 
-        Squirting_Flowers = GameObject.Find("Trade_Nb_Squirting_Flower").GetComponent(typeof(GUIText)) as GUIText;
+        Squirting_Flowers = GameObject.Find("Trade_Nb_Squirting_Flower").GetComponent<GUIText>();
         //définir nb_squirting_flowers comme son préfs
         nb_squirting_flowers = PlayerPrefs.GetInt("Nb_Squirt_Lvl1");
 
 
-        Fruit_pie_slice = GameObject.Find("Trade_Nb_Fruit_Pie_Slice").GetComponent(typeof(GUIText)) as GUIText;
+        Fruit_pie_slice = GameObject.Find("Trade_Nb_Fruit_Pie_Slice").GetComponent<GUIText>();
         //définir nb_fruit_pie_slice comme son préfs
         nb_fruit_pie_slice = PlayerPrefs.GetInt("Nb_Throw_Lvl2");
 
 
-        Squirting_Duck = GameObject.Find("Trade_Nb_Squirting_Duck").GetComponent(typeof(GUIText)) as GUIText;
+        Squirting_Duck = GameObject.Find("Trade_Nb_Squirting_Duck").GetComponent<GUIText>();
         //définir nb_squirting_duck comme son préfs
         nb_squirting_duck = PlayerPrefs.GetInt("Nb_Squirt_Lvl2");
 
@@ -76,7 +76,7 @@ public class achat_gags : MonoBehaviour
         if (ThrowXP < 10)
         {
             //désactive les éléments correspondant à Fruit pie slice
-            (GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture)) as GUITexture).enabled = false;
+            GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = false;
             // Below 10 ThrowXP, the level-2 throw gag's icon and label are hidden. The button's
             // own click handler is not blocked here.
             Fruit_pie_slice.enabled = false;
@@ -86,7 +86,7 @@ public class achat_gags : MonoBehaviour
         if (SquirtXP < 10)
         {
             //désactive les éléments correspondant à Squirting_Duck
-            (GameObject.Find("Squirting_Duck").GetComponent(typeof(GUITexture)) as GUITexture).enabled = false;
+            GameObject.Find("Squirting_Duck").GetComponent<GUITexture>().enabled = false;
             // The level-2 squirt gag is hidden in the same way when SquirtXP is below 10.
             Squirting_Duck.enabled = false;
         }
@@ -96,7 +96,7 @@ public class achat_gags : MonoBehaviour
 
         //définit le mode poubelle à la valeur dans les playerPrefs de l'item
         poubelle_on = PlayerPrefs.GetInt("mode_poubelle_on");
-        guitext = GameObject.Find("Jellys").GetComponent(typeof(GUIText)) as GUIText;
+        guitext = GameObject.Find("Jellys").GetComponent<GUIText>();
     }
 	void Update()
 	{

@@ -35,7 +35,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
             Serial4 = UnityEngine.PlayerPrefs.GetInt("Serial Defi4");
             // Names other than the four listed fall through and change nothing but the serial
             // copies.
-            string i = ((UnityEngine.Object)this).name;
+            string i = name;
             if (i == "Choisir1")
             {
                 // Whichever offer is picked, it is always stored under the "Défi1" keys.
@@ -43,12 +43,12 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 // Each field is read from the defitoon_generator_TTC on "Défitoon Screen"; the
                 // screen must still be active here, because Find does not return inactive objects
                 // and it is hidden only after all six reads.
-                UnityEngine.PlayerPrefs.SetInt("Type Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi1_type);
-                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type_str_defi1);
-                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type2_defi1);
-                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi1_nombre);
-                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi1_recompense_type);
-                UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi1_recompense);
+                UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi1_type);
+                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type_str_defi1);
+                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type2_defi1);
+                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi1_nombre);
+                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi1_recompense_type);
+                UnityEngine.PlayerPrefs.SetInt("Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi1_recompense);
                 // Hiding the screen and setting "peut bouger" to 1 lets the player move again.
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
@@ -59,12 +59,12 @@ public class choose_defi : UnityEngine.MonoBehaviour
             else if (i == "Choisir2")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
-                UnityEngine.PlayerPrefs.SetInt("Type Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi2_type);
-                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type_str_defi2);
-                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type2_defi2);
-                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi2_nombre);
-                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi2_recompense_type);
-                UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi2_recompense);
+                UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi2_type);
+                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type_str_defi2);
+                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type2_defi2);
+                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi2_nombre);
+                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi2_recompense_type);
+                UnityEngine.PlayerPrefs.SetInt("Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi2_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
@@ -73,12 +73,12 @@ public class choose_defi : UnityEngine.MonoBehaviour
             else if (i == "Choisir3")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
-                UnityEngine.PlayerPrefs.SetInt("Type Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi3_type);
-                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type_str_defi3);
-                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type2_defi3);
-                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi3_nombre);
-                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi3_recompense_type);
-                UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi3_recompense);
+                UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi3_type);
+                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type_str_defi3);
+                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type2_defi3);
+                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi3_nombre);
+                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi3_recompense_type);
+                UnityEngine.PlayerPrefs.SetInt("Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi3_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
@@ -87,12 +87,12 @@ public class choose_defi : UnityEngine.MonoBehaviour
             else if (i == "Choisir4")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
-                UnityEngine.PlayerPrefs.SetInt("Type Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi4_type);
-                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type_str_defi4);
-                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).cog_type2_defi4);
-                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi4_nombre);
-                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi4_recompense_type);
-                UnityEngine.PlayerPrefs.SetInt("Récompense1", ((defitoon_generator_TTC)(UnityEngine.GameObject.Find("Défitoon Screen").GetComponent(typeof(defitoon_generator_TTC)))).defi4_recompense);
+                UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi4_type);
+                UnityEngine.PlayerPrefs.SetString("Type Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type_str_defi4);
+                UnityEngine.PlayerPrefs.SetInt("Niveau Cog Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().cog_type2_defi4);
+                UnityEngine.PlayerPrefs.SetInt("Objectif Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi4_nombre);
+                UnityEngine.PlayerPrefs.SetInt("Type Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi4_recompense_type);
+                UnityEngine.PlayerPrefs.SetInt("Récompense1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi4_recompense);
                 UnityEngine.GameObject.Find("Défitoon Screen").SetActive(false);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }

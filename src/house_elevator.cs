@@ -66,7 +66,7 @@ public class house_elevator : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		((UnityEngine.TextMesh) GameObject.Find("NB_Cog").GetComponent(typeof(UnityEngine.TextMesh))).text = PlayerPrefs.GetInt("Nombre de Cogs battus").ToString();
+		GameObject.Find("NB_Cog").GetComponent<TextMesh>().text = PlayerPrefs.GetInt("Nombre de Cogs battus").ToString();
 		// Floor bands by car height: below 4 is -1, below 220 is 0, below 420 is 1, and otherwise
 		// 2.
 		if (elevator_go == 1)

@@ -9,7 +9,7 @@ public class jellybeans : MonoBehaviour
 	}
 	public virtual void  Hi()
 	{
-		setf = (score) GameObject.Find("Toon_Prototype_1").GetComponent(typeof(score));
+		setf = GameObject.Find("Toon_Prototype_1").GetComponent<score>();
 		// The saved value is read from the static field on score that score.Start loads from
 		// "Jellybeans"; the component fetched above is not used for it.
 		PlayerPrefs.SetInt("Jellybeans", score.print_jelly);

@@ -30,7 +30,7 @@ public class login_screen : MonoBehaviour
 		// text.
 		if (object_name == "Plane")
 		{
-			((UnityEngine.GUIText) GameObject.Find("text").GetComponent(typeof(UnityEngine.GUIText))).enabled = true;
+			GameObject.Find("text").GetComponent<GUIText>().enabled = true;
 		}
 	}
 	
@@ -53,7 +53,7 @@ public class login_screen : MonoBehaviour
        	string object_name = name;
 		if (object_name == "Plane")
 		{
-			((UnityEngine.GUIText) GameObject.Find("text").GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
+			GameObject.Find("text").GetComponent<GUIText>().enabled = false;
 		}
 	}
 }

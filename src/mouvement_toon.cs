@@ -32,7 +32,7 @@ public class Mouvement_Toon : MonoBehaviour
  {
  PlayerPrefs.Save();
  Application.targetFrameRate = 100;
- (GameObject.Find("Toon Description").GetComponent(typeof(TextMesh)) as TextMesh).text = PlayerPrefs.GetString("Toon Pseudo");
+ GameObject.Find("Toon Description").GetComponent<TextMesh>().text = PlayerPrefs.GetString("Toon Pseudo");
  }
  
  void Start ()
@@ -230,12 +230,12 @@ public class Mouvement_Toon : MonoBehaviour
  GameObject.FindWithTag("Active Cog2").transform.eulerAngles = new Vector3(0, 10, 0);
  SetPositionX(GameObject.FindWithTag("Active Cog2"), transform.position.x + 150);
  SetPositionZ(GameObject.FindWithTag("Active Cog2"), transform.position.z - 25);
- if ((GameObject.FindWithTag("Active Cog2") as Object).name == "Flunky(Clone)")
+ if (GameObject.FindWithTag("Active Cog2").name == "Flunky(Clone)")
  {
  GameObject.FindWithTag("Active Cog2").GetComponent<Animation>().Stop("Flunky_Walk");
  GameObject.FindWithTag("Active Cog2").GetComponent<Animation>().Play("Idle_Flunky_001");
  }
- else if ((GameObject.FindWithTag("Active Cog2") as Object).name == "Volebas(Clone)")
+ else if (GameObject.FindWithTag("Active Cog2").name == "Volebas(Clone)")
  {
  GameObject.FindWithTag("Active Cog2").GetComponent<Animation>().Stop("Bottom_Feeder_Walk");
  GameObject.FindWithTag("Active Cog2").GetComponent<Animation>().Play("Idle_Bottom_Feeder");
@@ -252,12 +252,12 @@ public class Mouvement_Toon : MonoBehaviour
  GameObject.FindWithTag("Active Cog3").transform.eulerAngles = new Vector3(0, 10, 0);
  SetPositionX(GameObject.FindWithTag("Active Cog3"), transform.position.x + 150);
  SetPositionZ(GameObject.FindWithTag("Active Cog3"), transform.position.z - 50);
- if ((GameObject.FindWithTag("Active Cog3") as Object).name == "Flunky(Clone)")
+ if (GameObject.FindWithTag("Active Cog3").name == "Flunky(Clone)")
  {
  GameObject.FindWithTag("Active Cog3").GetComponent<Animation>().Stop("Flunky_Walk");
  GameObject.FindWithTag("Active Cog3").GetComponent<Animation>().Play("Idle_Flunky_001");
  }
- else if ((GameObject.FindWithTag("Active Cog3") as Object).name == "Volebas(Clone)")
+ else if (GameObject.FindWithTag("Active Cog3").name == "Volebas(Clone)")
  {
  GameObject.FindWithTag("Active Cog3").GetComponent<Animation>().Stop("Bottom_Feeder_Walk");
  GameObject.FindWithTag("Active Cog3").GetComponent<Animation>().Play("Idle_Bottom_Feeder");
@@ -277,12 +277,12 @@ public class Mouvement_Toon : MonoBehaviour
  GameObject.FindWithTag("Active Cog4").transform.eulerAngles = new Vector3(0, 20, 0);
  SetPositionX(GameObject.FindWithTag("Active Cog4"), transform.position.x + 150);
  SetPositionZ(GameObject.FindWithTag("Active Cog4"), transform.position.z - 75);
- if ((GameObject.FindWithTag("Active Cog4") as Object).name == "Flunky(Clone)")
+ if (GameObject.FindWithTag("Active Cog4").name == "Flunky(Clone)")
  {
  GameObject.FindWithTag("Active Cog4").GetComponent<Animation>().Stop("Flunky_Walk");
  GameObject.FindWithTag("Active Cog4").GetComponent<Animation>().Play("Idle_Flunky_001");
  }
- else if ((GameObject.FindWithTag("Active Cog4") as Object).name == "Volebas(Clone)")
+ else if (GameObject.FindWithTag("Active Cog4").name == "Volebas(Clone)")
  {
  GameObject.FindWithTag("Active Cog4").GetComponent<Animation>().Stop("Bottom_Feeder_Walk");
  GameObject.FindWithTag("Active Cog4").GetComponent<Animation>().Play("Idle_Bottom_Feeder");
@@ -317,12 +317,12 @@ public class Mouvement_Toon : MonoBehaviour
  if ((PlayerPrefs.GetInt("Combat")) == 1 || (PlayerPrefs.GetInt("Combat")) == 2)
  {
  GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
- if ((GameObject.FindWithTag("Active Cog") as Object).name == "Flunky(Clone)")
+ if (GameObject.FindWithTag("Active Cog").name == "Flunky(Clone)")
  {
  GameObject.FindWithTag("Active Cog").GetComponent<Animation>().Stop("Flunky_Walk");
  GameObject.FindWithTag("Active Cog").GetComponent<Animation>().Play("Idle_Flunky_001");
  }
- else if ((GameObject.FindWithTag("Active Cog") as Object).name == "Volebas(Clone)")
+ else if (GameObject.FindWithTag("Active Cog").name == "Volebas(Clone)")
  {
  GameObject.FindWithTag("Active Cog").GetComponent<Animation>().Stop("Bottom_Feeder_Walk");
  GameObject.FindWithTag("Active Cog").GetComponent<Animation>().Play("Idle_Bottom_Feeder");

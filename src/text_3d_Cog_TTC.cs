@@ -32,7 +32,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 			switch (cog_type){
 			
 				case 1:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Laquaistic\nChefbot\nNiveau 1";
+				GetComponent<TextMesh>().text = "Laquaistic\nChefbot\nNiveau 1";
 				// The serial number is the type times 100 plus the level. For example, type 10 at
 				// level 3 gives 1003. Keep this pattern when adding types, since the same name
 				// appears at several levels with different serials.
@@ -45,7 +45,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 2:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Volebas\nLoibot\nNiveau 1";
+				GetComponent<TextMesh>().text = "Volebas\nLoibot\nNiveau 1";
 				cog_serial_number = 201;
 				cog_name = "Volebas";
 				cog_family = "Loibot";
@@ -55,7 +55,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 3:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Gardoseille\nCaissebot\nNiveau 1";
+				GetComponent<TextMesh>().text = "Gardoseille\nCaissebot\nNiveau 1";
 				cog_serial_number = 301;
 				cog_name = "Gardoseille";
 				cog_family = "Caissebot";
@@ -65,7 +65,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 4:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Casse-pied\nVendibot\nNiveau 1";
+				GetComponent<TextMesh>().text = "Casse-pied\nVendibot\nNiveau 1";
 				cog_serial_number = 401;
 				cog_name = "Casse-pied";
 				cog_family = "Vendibot";
@@ -80,7 +80,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 			cog_type = Random.Range(1,9);
 			switch (cog_type){
 				case 1:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Laquaistic\nChefbot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Laquaistic\nChefbot\nNiveau 2";
 				cog_serial_number = 102;
 				cog_name = "Laquaistic";
 				cog_family = "Chefbot";
@@ -90,7 +90,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 2:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Volebas\nLoibot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Volebas\nLoibot\nNiveau 2";
 				cog_serial_number = 202;
 				cog_name = "Volebas";
 				cog_family = "Loibot";
@@ -100,7 +100,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 3:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Gardoseille\nCaissebot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Gardoseille\nCaissebot\nNiveau 2";
 				cog_serial_number = 302;
 				cog_name = "Gardoseille";
 				cog_family = "Caissebot";
@@ -110,7 +110,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 4:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Casse-pied\nVendibot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Casse-pied\nVendibot\nNiveau 2";
 				cog_serial_number = 402;
 				cog_name = "Casse-pied";
 				cog_family = "Vendibot";
@@ -120,7 +120,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 5:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Gratte-papier\nChefbot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Gratte-papier\nChefbot\nNiveau 2";
 				cog_serial_number = 502;
 				cog_name = "Gratte-papier";
 				cog_family = "Chefbot";
@@ -130,7 +130,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 6:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Pique-au-sang\nLoibot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Pique-au-sang\nLoibot\nNiveau 2";
 				cog_serial_number = 602;
 				cog_name = "Pique-au-sang";
 				cog_family = "Loibot";
@@ -140,7 +140,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 7:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Radino\nCaissebot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Radino\nCaissebot\nNiveau 2";
 				cog_serial_number = 702;
 				cog_name = "Radino";
 				cog_family = "Caissebot";
@@ -150,7 +150,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 8:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Télévendeur\nVendibot\nNiveau 2";
+				GetComponent<TextMesh>().text = "Télévendeur\nVendibot\nNiveau 2";
 				cog_serial_number = 802;
 				cog_name = "Télévendeur";
 				cog_family = "Vendibot";
@@ -165,7 +165,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 			cog_type = Random.Range(1,13);
 			switch (cog_type) {
 				case 1:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Laquaistic\nChefbot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Laquaistic\nChefbot\nNiveau 3";
 				cog_serial_number = 103;
 				cog_name = "Laquaistic";
 				cog_family = "Chefbot";
@@ -175,7 +175,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 2:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Volebas\nLoibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Volebas\nLoibot\nNiveau 3";
 				cog_serial_number = 203;
 				cog_name = "Volebas";
 				cog_family = "Loibot";
@@ -185,7 +185,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 3:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Gardoseille\nCaissebot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Gardoseille\nCaissebot\nNiveau 3";
 				cog_serial_number = 303;
 				cog_name = "Gardoseille";
 				cog_family = "Caissebot";
@@ -195,7 +195,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 4:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Casse-pied\nVendibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Casse-pied\nVendibot\nNiveau 3";
 				cog_serial_number = 403;
 				cog_name = "Casse-pied";
 				cog_family = "Vendibot";
@@ -205,7 +205,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 5:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Gratte-papier\nChefbot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Gratte-papier\nChefbot\nNiveau 3";
 				cog_serial_number = 503;
 				cog_name = "Gratte-papier";
 				cog_family = "Chefbot";
@@ -215,7 +215,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 6:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Pique-au-sang\nLoibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Pique-au-sang\nLoibot\nNiveau 3";
 				cog_serial_number = 603;
 				cog_name = "Pique-au-sang";
 				cog_family = "Loibot";
@@ -225,7 +225,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 7:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Radino\nCaissebot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Radino\nCaissebot\nNiveau 3";
 				cog_serial_number = 703;
 				cog_name = "Radino";
 				cog_family = "Caissebot";
@@ -235,7 +235,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 8:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Télévendeur\nVendibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Télévendeur\nVendibot\nNiveau 3";
 				cog_serial_number = 803;
 				cog_name = "Télévendeur";
 				cog_family = "Vendibot";
@@ -245,7 +245,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 9:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Béniouioui\nChefbot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Béniouioui\nChefbot\nNiveau 3";
 				cog_serial_number = 903;
 				cog_name = "Béniouioui";
 				cog_family = "Chefbot";
@@ -255,7 +255,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 10:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Charabieur\nLoibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Charabieur\nLoibot\nNiveau 3";
 				cog_serial_number = 1003;
 				cog_name = "Charabieur";
 				cog_family = "Loibot";
@@ -265,7 +265,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 11:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Grippesou\nCaissebot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Grippesou\nCaissebot\nNiveau 3";
 				cog_serial_number = 1103;
 				cog_name = "Grippesou";
 				cog_family = "Caissebot";
@@ -275,7 +275,7 @@ public class text_3d_Cog_TTC : MonoBehaviour {
 				break;
 				
 				case 12:
-				((TextMesh)GetComponent(typeof(TextMesh))).text = "Cafteur\nVendibot\nNiveau 3";
+				GetComponent<TextMesh>().text = "Cafteur\nVendibot\nNiveau 3";
 				cog_serial_number = 1203;
 				cog_name = "Cafteur";
 				cog_family = "Vendibot";

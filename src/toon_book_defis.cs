@@ -22,23 +22,23 @@ public class toon_book_defis : MonoBehaviour
 			type = PlayerPrefs.GetInt("Type Défi1");
 			if (type == 1)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
 			}
 			else if (type == 2)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
 			}
 			else if (type == 3)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
 			}
 			else if (type == 4)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs\nde niveau " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " ou plus\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs\nde niveau " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " ou plus\nA Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
 			}
 			else if (type == 5)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nde niveau " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " ou plus\n A Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Vaincre " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s\nde niveau " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " ou plus\n A Toontown Central\n" + PlayerPrefs.GetInt("Progression Défi1") + " sur " + PlayerPrefs.GetInt("Objectif Défi1") + " vaincus";
 			}
 		}
 		else
@@ -48,11 +48,11 @@ public class toon_book_defis : MonoBehaviour
 			cible = PlayerPrefs.GetInt("Phase PNJ Défi1");
 			if (cible == 1)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Allez aider Terry Toir\nCupcakes sur-mesure\nRue Gamma";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Allez aider Terry Toir\nCupcakes sur-mesure\nRue Gamma";
 			}
 			else if (cible == 2)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Intitulé Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Récupérer le trophée de\nTerry Toir sur un loibot";
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Récupérer le trophée de\nTerry Toir sur un loibot";
 			}
 		}
 		// Reward type 1 is a series image number, 2 a max HP gain of the stored amount, and 3 a
@@ -60,23 +60,23 @@ public class toon_book_defis : MonoBehaviour
 		int type_recomp = PlayerPrefs.GetInt("Type Récompense1");
 		if (type_recomp == 1)
 		{
-			((UnityEngine.GUIText) GameObject.Find("Récompense Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Récompense : Image Numéro " + PlayerPrefs.GetInt("Récompense1") + " de la série";
+			GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text = "Récompense : Image Numéro " + PlayerPrefs.GetInt("Récompense1") + " de la série";
 		}
 		else if (type_recomp == 2)
 		{
 			// Singular wording only for exactly 1 point; 0 or anything above 1 takes the plural.
 			if (PlayerPrefs.GetInt("Récompense1") == 1)
 			{
-				((UnityEngine.GUIText) GameObject.Find("Récompense Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Récompense : +" + PlayerPrefs.GetInt("Récompense1") + " Point de vie Max";
+				GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text = "Récompense : +" + PlayerPrefs.GetInt("Récompense1") + " Point de vie Max";
 			}
 			else
 			{
-				((UnityEngine.GUIText) GameObject.Find("Récompense Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Récompense : +" + PlayerPrefs.GetInt("Récompense1") + " Points de vie Max";
+				GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text = "Récompense : +" + PlayerPrefs.GetInt("Récompense1") + " Points de vie Max";
 			}
 		}
 		else if (type_recomp == 3)
 		{
-			((UnityEngine.GUIText) GameObject.Find("Récompense Défi 1").GetComponent(typeof(UnityEngine.GUIText))).text = "Récompense : +3 Points de vie Max";
+			GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text = "Récompense : +3 Points de vie Max";
 		}
 	}
 }

@@ -22,12 +22,12 @@ public class toon_book_open : MonoBehaviour
 	{
 		pages = GameObject.Find("Pages");
 		gag = GameObject.Find("Page Gag");
-		Cupcakes = (UnityEngine.GUIText) GameObject.Find("Nb_Cupcake").GetComponent(typeof(UnityEngine.GUIText));
-		Squirting_Flowers = (UnityEngine.GUIText) GameObject.Find("Nb_Squirting").GetComponent(typeof(UnityEngine.GUIText));
+		Cupcakes = GameObject.Find("Nb_Cupcake").GetComponent<GUIText>();
+		Squirting_Flowers = GameObject.Find("Nb_Squirting").GetComponent<GUIText>();
 		defis = GameObject.Find("Page Défitoon");
 		carte = GameObject.Find("Page Carte");
 		button_exit = GameObject.Find("exit");
-		texture = (UnityEngine.GUITexture) GameObject.Find("Toon Book").GetComponent(typeof(UnityEngine.GUITexture));
+		texture = GameObject.Find("Toon Book").GetComponent<GUITexture>();
 		gag.SetActive(false);
 		defis.SetActive(false);
 		button_exit.SetActive(false);
