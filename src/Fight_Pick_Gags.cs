@@ -182,7 +182,7 @@ public class Fight_Pick_Gags : MonoBehaviour {
 			cog1_attack_nb = Random.Range(0, 3);
 			
 			// OnMouseDown fires on the press, so the button test normally holds during this call.
-			if (this.name == this.name  && Input.GetMouseButtonDown(0)){
+			if (Input.GetMouseButtonDown(0)){
 
 			// One gag is used up before the hit roll, so a miss still costs it. The new stock is
 			// saved at once, so it persists even if the turn is interrupted.

@@ -99,10 +99,9 @@ public class Gag_Shop_gagnombre : MonoBehaviour
             jed.y = joueur_y;
             ChatBoxD.transform.eulerAngles = jed;
 
-            // This is the same player yaw minus 90 as above, applied to the left chat box.
-            float go_de = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y - 90; 
+            // The same player yaw minus 90 is applied to the left chat box.
             Vector3 jeg = ChatBoxG.transform.eulerAngles;
-            jeg.y = go_de;
+            jeg.y = joueur_y;
             ChatBoxG.transform.eulerAngles = jeg;
 
             //décompte de 3.5 secondes pour l'écran d'achat

@@ -35,8 +35,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
             Serial4 = UnityEngine.PlayerPrefs.GetInt("Serial Defi4");
             // Names other than the four listed fall through and change nothing but the serial
             // copies.
-            string i = name;
-            if (i == "Choisir1")
+            if (name == "Choisir1")
             {
                 // Whichever offer is picked, it is always stored under the "Défi1" keys.
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
@@ -56,7 +55,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
-            else if (i == "Choisir2")
+            else if (name == "Choisir2")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
                 UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi2_type);
@@ -70,7 +69,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
-            else if (i == "Choisir3")
+            else if (name == "Choisir3")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
                 UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi3_type);
@@ -84,7 +83,7 @@ public class choose_defi : UnityEngine.MonoBehaviour
                 if (UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6) { UnityEngine.PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir"); UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 1); }
                 UnityEngine.PlayerPrefs.Save();
             }
-            else if (i == "Choisir4")
+            else if (name == "Choisir4")
             {
                 UnityEngine.PlayerPrefs.SetInt("Progression Défi1", 0);
                 UnityEngine.PlayerPrefs.SetInt("Type Défi1", UnityEngine.GameObject.Find("Défitoon Screen").GetComponent<defitoon_generator_TTC>().defi4_type);

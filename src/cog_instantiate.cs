@@ -24,11 +24,11 @@ public class Cog_Instantiate : MonoBehaviour
  void Update ()
  {
  minuteur -= Time.deltaTime;
- if (minuteur <= 0 && (compte_nb_spawn) < 10)
+ if (minuteur <= 0 && compte_nb_spawn < 10)
  {
  transform.position = new Vector3(200, 12, 1860);
  Instantiate(Flunky, transform.position, transform.rotation);
- (compte_nb_spawn)++;
+ compte_nb_spawn++;
  minuteur = Random.Range(5, 10);
  }
  }

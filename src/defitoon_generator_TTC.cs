@@ -81,8 +81,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 		defi4_type = UnityEngine.Random.Range(1, 7);
 		defi4_nombre = UnityEngine.Random.Range(3, 6);
 		defi4_recompense_type = UnityEngine.Random.Range(1, 3);
-		int num = defi1_type;
-		switch (num)
+		switch (defi1_type)
 		{
 			case 1:
 				// Level 0 marks a challenge with no level condition.
@@ -211,8 +210,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 		}
 		// Challenges 2 to 4 repeat the rules of challenge 1 with their own fields and GUIText
 		// names.
-		num = defi2_type;
-		switch (num)
+		switch (defi2_type)
 		{
 			case 1:
 				cog_type2_defi2 = 0;
@@ -326,8 +324,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				defi2_recompense_type = 3;
 				break;
 		}
-		num = defi3_type;
-		switch (num)
+		switch (defi3_type)
 		{
 			case 1:
 				cog_type2_defi3 = 0;
@@ -441,8 +438,7 @@ public class defitoon_generator_TTC : MonoBehaviour
 				defi3_recompense_type = 3;
 				break;
 		}
-		num = defi4_type;
-		switch (num)
+		switch (defi4_type)
 		{
 			case 1:
 				cog_type2_defi4 = 0;

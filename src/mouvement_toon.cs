@@ -103,7 +103,7 @@ public class Mouvement_Toon : MonoBehaviour
  // Range(0, 2) on ints excludes the upper bound, so x is 0 or 1 and each minigame has an even
  // chance.
  x = Random.Range(0, 2);
- if ((x) == 0)
+ if (x == 0)
  {
  SceneManager.LoadScene("Tramway_RingGame");
  }
@@ -174,14 +174,14 @@ public class Mouvement_Toon : MonoBehaviour
  // passing it. For example, max 15: at 14 it heals 1, at 13 it heals 2, at 10 it heals 3 to reach
  // 13.
  cur_hp = PlayerPrefs.GetInt("Current Laff2");
- if ((cur_hp) < PlayerPrefs.GetInt("Maximum Laff2"))
+ if (cur_hp < PlayerPrefs.GetInt("Maximum Laff2"))
  {
  // heal_spawn is set only when a heal actually happens, and a pickup touched at full laff is left
  // in place.
  PlayerPrefs.SetInt("heal_spawn", 1);
  if (cur_hp == PlayerPrefs.GetInt("Maximum Laff2") - 1)
  {
- (cur_hp)++;
+ cur_hp++;
  PlayerPrefs.SetInt("Current Laff2", cur_hp);
  Destroy(col.gameObject);
  }
@@ -204,14 +204,14 @@ public class Mouvement_Toon : MonoBehaviour
  }
  // j stays 0 unless a cog joins; the reroll in the last branch reads the count in the fight, so a
  // rejected cog leaves the next one the same 1/(2n) chance (out of a fight, Range(0, 0) re-arms it).
- int j = new int();
+ int j = 0;
  // A cog joins only while fewer than 4 are in the fight and chance_ofcoginc is 0. After the n-th
  // join, the next cog is allowed with probability 1/(2n). For example, after the 2nd join Range(0,
  // 4) gives 0 one time in 4.
  if (col.gameObject.tag == "Cog" && PlayerPrefs.GetInt("Cog_InFight") < 4 && chance_ofcoginc == 0)
  {
  j = PlayerPrefs.GetInt("Cog_InFight");
- (j)++;
+ j++;
  PlayerPrefs.SetInt("Cog_InFight", j);
  chance_ofcoginc = Random.Range(0, 2 * j);
  // The first cog is "Active Cog", with no number, as the layouts look it up; it starts the fight.
@@ -306,7 +306,7 @@ public class Mouvement_Toon : MonoBehaviour
  {
  // At 0 laff the fight ends and the toon goes back to the playground. Laff is set to 1 so this
  // check does not fire again on the next frame.
- if ((PlayerPrefs.GetInt("Current Laff2")) <= 0)
+ if (PlayerPrefs.GetInt("Current Laff2") <= 0)
  {
  PlayerPrefs.SetInt("Combat", 0);
  SceneManager.LoadScene("TTC_Playground");
@@ -314,7 +314,7 @@ public class Mouvement_Toon : MonoBehaviour
  }
  // Combat values 1 and 2 both count as in battle. The lead cog is forced to idle on every frame,
  // and FindWithTag must find an "Active Cog" or this throws.
- if ((PlayerPrefs.GetInt("Combat")) == 1 || (PlayerPrefs.GetInt("Combat")) == 2)
+ if (PlayerPrefs.GetInt("Combat") == 1 || PlayerPrefs.GetInt("Combat") == 2)
  {
  GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
  if (GameObject.FindWithTag("Active Cog").name == "Flunky(Clone)")
@@ -329,7 +329,7 @@ public class Mouvement_Toon : MonoBehaviour
  }
  }
  // "peut bouger" set to 0 freezes the toon entirely, zeroing both linear and angular velocity.
- if ((PlayerPrefs.GetInt("peut bouger")) == 0)
+ if (PlayerPrefs.GetInt("peut bouger") == 0)
  {
  GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
  GetComponent<Rigidbody>().angularVelocity = new Vector3(0, 0, 0);
