@@ -41,11 +41,11 @@ public class Chronometre : MonoBehaviour
             GameObject.Find("Toon_Prototype_1").GetComponent<maze_game>().enabled = true;
             // This runs on every frame once time is at or below zero, so a new coroutine starts
             // each frame until the scene changes.
-            StartCoroutine(yiel());
+            StartCoroutine(LoadResults());
         }
     }
 
-    IEnumerator yiel()
+    IEnumerator LoadResults()
     {
         yield return new WaitForSeconds(3);
         UnityEngine.SceneManagement.SceneManager.LoadScene("Tramway_Results");

@@ -58,12 +58,12 @@ public class First_login_pseudo : UnityEngine.MonoBehaviour
     }
 
     //*************************************************Données mis dans la BDD
-    public virtual IEnumerator form(string x)
+    public virtual IEnumerator form(string pseudo)
     {
         // Coroutine: posts the nickname as the "Pseudo" field, then requests the same address
         // again without a form and logs the reply.
         UnityEngine.WWWForm form = new UnityEngine.WWWForm();
-        form.AddField("Pseudo", x);
+        form.AddField("Pseudo", pseudo);
         UnityEngine.WWW www = new UnityEngine.WWW("http://www.game-server.example/php_files/Toontown/Create_Pseudo.php", form);
         // The second request starts only after the post has finished.
         yield return www;
@@ -77,10 +77,10 @@ public class First_login_pseudo : UnityEngine.MonoBehaviour
     /// not finish once the scene changes; the nickname and registered flag are stored locally
     /// either way.
     /// </summary>
-    public virtual void GetInput(string x)
+    public virtual void GetInput(string pseudo)
     {
-        StartCoroutine(form(x));
-        UnityEngine.PlayerPrefs.SetString("Toon Pseudo", x);
+        StartCoroutine(form(pseudo));
+        UnityEngine.PlayerPrefs.SetString("Toon Pseudo", pseudo);
         UnityEngine.PlayerPrefs.SetInt("Already register", 1);
         UnityEngine.SceneManagement.SceneManager.LoadScene("TTC_LoginScreen");
     }

@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Gag_Shop_Trade_End : MonoBehaviour
 {
-	private GameObject texture;
+	private GameObject trade_screen;
 
 	/// <summary>
 	/// Looked up once here; Find only sees active objects, so the trade screen must be active at
@@ -12,7 +12,7 @@ public class Gag_Shop_Trade_End : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		texture = UnityEngine.GameObject.Find("Trade Screen");
+		trade_screen = UnityEngine.GameObject.Find("Trade Screen");
 	}
 
 	/// <summary>
@@ -21,7 +21,7 @@ public class Gag_Shop_Trade_End : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		texture.SetActive(false);
+		trade_screen.SetActive(false);
 		PlayerPrefs.SetInt("mode_poubelle_on", 0);
 		PlayerPrefs.SetInt("peut bouger", 1);
 		// Writes the flags to disk right away so they outlast a crash or quit.

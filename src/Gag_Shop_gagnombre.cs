@@ -11,7 +11,7 @@ public class Gag_Shop_gagnombre : MonoBehaviour
     GUIText Fruit_pie_slice;
     GUIText Squirting_Duck;
     GameObject achat_end;
-    GameObject texture;
+    GameObject trade_screen;
     GameObject ChatBoxG;
     GameObject ChatBoxD;
     /// <summary>
@@ -40,9 +40,9 @@ public class Gag_Shop_gagnombre : MonoBehaviour
         achat_end = GameObject.Find("Achats terminés");
 
         //définir le gameob d'écran d'achats
-        texture = GameObject.Find("Trade Screen");
+        trade_screen = GameObject.Find("Trade Screen");
         // The purchase screen starts hidden and is only shown by the countdown window in Update.
-        texture.SetActive(false);
+        trade_screen.SetActive(false);
 
         //définir les gameobj des chatbox
         ChatBoxG = GameObject.Find("chat box G");
@@ -95,14 +95,14 @@ public class Gag_Shop_gagnombre : MonoBehaviour
             float joueur_y = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y - 90;
             // The chat box yaw follows the player's yaw minus 90 degrees every frame, so the box
             // keeps facing the player while the chat lasts.
-            Vector3 jed = ChatBoxD.transform.eulerAngles;
-            jed.y = joueur_y;
-            ChatBoxD.transform.eulerAngles = jed;
+            Vector3 angles_d = ChatBoxD.transform.eulerAngles;
+            angles_d.y = joueur_y;
+            ChatBoxD.transform.eulerAngles = angles_d;
 
             // The same player yaw minus 90 is applied to the left chat box.
-            Vector3 jeg = ChatBoxG.transform.eulerAngles;
-            jeg.y = joueur_y;
-            ChatBoxG.transform.eulerAngles = jeg;
+            Vector3 angles_g = ChatBoxG.transform.eulerAngles;
+            angles_g.y = joueur_y;
+            ChatBoxG.transform.eulerAngles = angles_g;
 
             //décompte de 3.5 secondes pour l'écran d'achat
             chat_min -= Time.deltaTime;
@@ -121,7 +121,7 @@ public class Gag_Shop_gagnombre : MonoBehaviour
             //reçois les Squirting Duck Force du PlayerPref
             Squirting_Duck.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl2").ToString();
             //active la texture de la fenêtre d'achats
-            texture.SetActive(true);
+            trade_screen.SetActive(true);
         }
 
         //quand le décompte passe sous 0

@@ -34,7 +34,7 @@ public class achat_gags : MonoBehaviour
     //définir la variable du mode poubelle
     public static int poubelle_on;
 
-    GUIText guitext;
+    GUIText Jellys;
 
     [System.NonSerialized]
 	//variable de Throw XP
@@ -96,7 +96,7 @@ public class achat_gags : MonoBehaviour
 
         //définit le mode poubelle à la valeur dans les playerPrefs de l'item
         poubelle_on = PlayerPrefs.GetInt("mode_poubelle_on");
-        guitext = GameObject.Find("Jellys").GetComponent<GUIText>();
+        Jellys = GameObject.Find("Jellys").GetComponent<GUIText>();
     }
 	void Update()
 	{
@@ -104,7 +104,7 @@ public class achat_gags : MonoBehaviour
         print_jelly = PlayerPrefs.GetInt("Jellybeans");
         poubelle_on = PlayerPrefs.GetInt("mode_poubelle_on");
         // The money label is redrawn from PlayerPrefs each frame.
-        guitext.text = PlayerPrefs.GetInt("Jellybeans").ToString();
+        Jellys.text = PlayerPrefs.GetInt("Jellybeans").ToString();
 	}
     /// <summary>
     /// Clamp order matters: a click that goes past the cap or below zero only clamps the static

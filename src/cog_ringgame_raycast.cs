@@ -16,10 +16,10 @@ public class cog_ringgame_raycast : MonoBehaviour {
     void Start()
     {
         //défini le next turn dès le départ
-        int next_turn_abcd = Random.Range(0, 6);
+        int next_turn = Random.Range(0, 6);
         // "NextTurn" holds a value from 0 to 5, because Random.Range with int arguments excludes
         // the upper bound.
-        PlayerPrefs.SetInt("NextTurn", next_turn_abcd);
+        PlayerPrefs.SetInt("NextTurn", next_turn);
         Debug.Log(PlayerPrefs.GetInt("NextTurn"));
     }
 		

@@ -5,20 +5,20 @@ using UnityEngine;
 /// </summary>
 public class exit : MonoBehaviour {
 
-	private GameObject tb;
+	private GameObject pages;
 	private GUITexture texture;
 	
 	void Start()
 	{
 		// "Pages" is cached at start because it is deactivated on click and Find would not see it
 		// again.
-		tb = GameObject.Find("Pages");
+		pages = GameObject.Find("Pages");
 		texture = GameObject.Find("Toon Book").GetComponent<GUITexture>();
 	}
 	
 	private void OnMouseDown()
 	{
-		tb.SetActive(false);
+		pages.SetActive(false);
 		texture.enabled = true;
 		// Hides the object named "exit" after the click that closed the book.
 		GameObject.Find("exit").SetActive(false);

@@ -10,12 +10,12 @@ public class text_3d_general : MonoBehaviour {
 		
 		// Runs every frame and copies the character's yaw plus 90 degrees, so the label keeps
 		// facing it. The lookup fails if no object has that exact name.
-		float x = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y + 90;
+		float yaw = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y + 90;
 		// Only y changes; pitch and roll stay as they are in the editor.
-		Vector3 y = transform.eulerAngles;
+		Vector3 angles = transform.eulerAngles;
 		
-		y.y = x;
-		transform.eulerAngles = y;
+		angles.y = yaw;
+		transform.eulerAngles = angles;
 	}
 	
 	public virtual void Main () {}

@@ -203,10 +203,10 @@ public class toon_collision_pnj_chat : MonoBehaviour {
 		int chat = PlayerPrefs.GetInt("chat");
 		if (chat == 1) {
 			// Face the hero
-			float x = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y - 90;
-			Vector3 y = ChatBoxPNJ.transform.eulerAngles;
-			y.y = x;
-			ChatBoxPNJ.transform.eulerAngles = y;
+			float yaw = GameObject.Find("Toon_Prototype_1").transform.eulerAngles.y - 90;
+			Vector3 angles = ChatBoxPNJ.transform.eulerAngles;
+			angles.y = yaw;
+			ChatBoxPNJ.transform.eulerAngles = angles;
 		}
 	
 	}
