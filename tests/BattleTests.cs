@@ -71,7 +71,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void Job8_Battle_GagsUntilTheCogFalls()
+    public void Battle_GagsUntilTheCogFalls()
     {
         GameObject toon = Street();
         GameObject cog = Join(toon, "Flunky");

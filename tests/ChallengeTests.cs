@@ -30,7 +30,7 @@ public class ChallengeTests : Scene
     }
 
     [Fact]
-    public void Job10_ToonHQ_TakeAChallengeThenTurnItIn()
+    public void ToonHQ_TakeAChallengeThenTurnItIn()
     {
         PlayerPrefs.SetInt("Progression Défi1", -1);
         GameObject toon = HQ();
@@ -128,7 +128,7 @@ public class ChallengeTests : Scene
     }
 
     [Fact]
-    public void Job11_TerryToir_TheTrophyHuntGivesThreeMaxLaffThenTheOfficerFreesTheSlot()
+    public void TerryToir_TheTrophyHuntGivesThreeMaxLaffThenTheOfficerFreesTheSlot()
     {
         Load("First Login");
         Make("First Login").AddComponent<First_login_pseudo>();

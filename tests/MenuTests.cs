@@ -14,7 +14,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void Job1_Register_ResetsStatsThenSavesNicknameAndReturnsToMenu()
+    public void Register_ResetsStatsThenSavesNicknameAndReturnsToMenu()
     {
         Load("First Login");
         PlayerPrefs.SetInt("Jellybeans", 99);
@@ -36,7 +36,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void Job2_LoginMenu_SendsNewPlayerToFirstLogin_HoversAndPlays()
+    public void LoginMenu_SendsNewPlayerToFirstLogin_HoversAndPlays()
     {
         LoginScreen();
         Frames(1);

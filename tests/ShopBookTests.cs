@@ -4,7 +4,7 @@ using Xunit;
 public class ShopBookTests : Scene
 {
     [Fact]
-    public void Job9_ToonBook_OpensOnGagsSwitchesPagesAndCloses()
+    public void ToonBook_OpensOnGagsSwitchesPagesAndCloses()
     {
         PlayerPrefs.SetInt("ThrowXP", 12);
         PlayerPrefs.SetInt("SquirtXP", 3);
@@ -81,7 +81,7 @@ public class ShopBookTests : Scene
     }
 
     [Fact]
-    public void Job12_GagShop_TraderOpensTheScreenToBuyAndDiscard()
+    public void GagShop_TraderOpensTheScreenToBuyAndDiscard()
     {
         PlayerPrefs.SetInt("Jellybeans", 5);
         PlayerPrefs.SetInt("Nb_Throw_Lvl1", 2);

@@ -4,7 +4,7 @@ using Xunit;
 public class StreetTests : Scene
 {
     [Fact]
-    public void Job7_CogsSpawnWalkTheRouteAndShowTheirStats()
+    public void CogsSpawnWalkTheRouteAndShowTheirStats()
     {
         Load("TTC_Street_DD");
         GameObject toon = Make("Toon_Prototype_1");

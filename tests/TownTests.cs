@@ -5,7 +5,7 @@ using Xunit;
 public class TownTests : Scene
 {
     [Fact]
-    public void Job3_WalkTheToon()
+    public void WalkTheToon()
     {
         Load("TTC_Playground");
         PlayerPrefs.SetString("Toon Pseudo", "Zoe");
@@ -57,7 +57,7 @@ public class TownTests : Scene
     }
 
     [Fact]
-    public void Job4_TravelByDoorsTunnelsTramAndMap()
+    public void TravelByDoorsTunnelsTramAndMap()
     {
         var doors = new Dictionary<string, string>
         {
@@ -119,7 +119,7 @@ public class TownTests : Scene
     }
 
     [Fact]
-    public void Job5_HealWithIceCream()
+    public void HealWithIceCream()
     {
         Load("TTC_Playground");
         GameObject toon = Toon();
@@ -174,7 +174,7 @@ public class TownTests : Scene
     }
 
     [Fact]
-    public void Job6_LaffMeter()
+    public void LaffMeter_ShowsLaffAndItsPointer()
     {
         LaffMeter();
         PlayerPrefs.SetInt("Current Laff2", 12);
@@ -211,7 +211,7 @@ public class TownTests : Scene
     }
 
     [Fact]
-    public void Job16_EstateAndHouse()
+    public void EstateAndHouse()
     {
         PlayerPrefs.SetInt("Nombre de Cogs battus", 7);
         GameObject toon = House(out GameObject car);

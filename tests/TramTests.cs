@@ -31,7 +31,7 @@ public class TramTests : Scene
     }
 
     [Fact]
-    public void Job13_RingGame_ClickStartsThenTenRingsPayThirty()
+    public void RingGame_ClickStartsThenTenRingsPayThirty()
     {
         GameObject play = PlayButton("Tramway_RingGame");
         GameObject ring = Make("tramway_ring");
@@ -87,7 +87,7 @@ public class TramTests : Scene
     }
 
     [Fact]
-    public void Job14_MazeGame_CountdownShowsTimerTokensPayAndTimeEnds()
+    public void MazeGame_CountdownShowsTimerTokensPayAndTimeEnds()
     {
         PlayButton("Tramway_MazeGame");
         GameObject toon = MazeToon();
@@ -175,7 +175,7 @@ public class TramTests : Scene
     }
 
     [Fact]
-    public void Job15_Results_MoveWinningsIntoJellybeansThenPlayground()
+    public void Results_MoveWinningsIntoJellybeansThenPlayground()
     {
         Load("Tramway_Results");
         PlayerPrefs.SetInt("Jellybeans", 5);
@@ -191,7 +191,7 @@ public class TramTests : Scene
     }
 
     [Fact]
-    public void Job17_SavingTheRingScore()
+    public void SavingTheRingScore()
     {
         PlayerPrefs.SetInt("Jellybeans", 12);
         Load("Tramway_RingGame");
