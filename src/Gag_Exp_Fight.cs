@@ -22,7 +22,7 @@ public class Gag_Exp_Fight : MonoBehaviour {
 	private GUIText EclaboussureExperience;
 	private GUIText ChuteExperience;
 	private GUIText Cupcakes;
-	private GUIText Fruit_Pie;
+	private GUIText Fruit_Pie_Slice_nb;
 	private GUIText Squirting_Flowers;
 	private GUIText Squirting_Duck;
 	private GameObject Fruit_Pie_Slice;
@@ -36,7 +36,7 @@ public class Gag_Exp_Fight : MonoBehaviour {
 		SquirtXP = PlayerPrefs.GetInt("SquirtXP");
 
 		Cupcakes = GameObject.Find("Nb_Cupcake_fight").GetComponent<GUIText>();
-		Fruit_Pie = GameObject.Find("Nb_Fruit_Pie_Slice_fight").GetComponent<GUIText>();
+		Fruit_Pie_Slice_nb = GameObject.Find("Nb_Fruit_Pie_Slice_fight").GetComponent<GUIText>();
 		Squirting_Flowers = GameObject.Find("Nb_Squirting_fight").GetComponent<GUIText>();
 		Squirting_Duck = GameObject.Find("Nb_Squirting_Duck_fight").GetComponent<GUIText>();
 
@@ -51,7 +51,7 @@ public class Gag_Exp_Fight : MonoBehaviour {
 		SquirtXP = PlayerPrefs.GetInt("SquirtXP");
 		
 		Cupcakes.text = PlayerPrefs.GetInt("Nb_Throw_Lvl1").ToString();
-		Fruit_Pie.text = PlayerPrefs.GetInt("Nb_Throw_Lvl2").ToString();
+		Fruit_Pie_Slice_nb.text = PlayerPrefs.GetInt("Nb_Throw_Lvl2").ToString();
 		Squirting_Flowers.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl1").ToString();
 		Squirting_Duck.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl2").ToString();
 		
@@ -67,32 +67,32 @@ public class Gag_Exp_Fight : MonoBehaviour {
 				// From 10 XP on, every band re-enables the level-two throw icon and its count, so
 				// the unlock holds whatever band follows.
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = "   " + PlayerPrefs.GetInt("ThrowXP") +" / 50";
 			}
 			else if (ThrowXP < 400) {
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = "  " + PlayerPrefs.GetInt("ThrowXP") +" / 400";
 			}
 			else if (ThrowXP < 1000) {
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = " " + PlayerPrefs.GetInt("ThrowXP") +" / 1000";
 			}
 			else if (ThrowXP < 2000) {
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") +" / 2000";
 			}
 			else if (ThrowXP < 6000) {
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") +" / 6000";
 			}
 			else {
 				GameObject.Find("Fruit_Pie_Slice").GetComponent<GUITexture>().enabled = true;
-				Fruit_Pie.enabled = true;
+				Fruit_Pie_Slice_nb.enabled = true;
 				LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") +" / 10000";
 			}
 			

@@ -120,7 +120,7 @@ public class Gag_Shop_gagnombre : MonoBehaviour
             Fruit_pie_slice.text = PlayerPrefs.GetInt("Nb_Throw_Lvl2").ToString();
             //reçois les Squirting Duck Force du PlayerPref
             Squirting_Duck.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl2").ToString();
-            //active la texture de la fenêtre d'achats
+            //active la fenêtre d'achats
             trade_screen.SetActive(true);
         }
 
